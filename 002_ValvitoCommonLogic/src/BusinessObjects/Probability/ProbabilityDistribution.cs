@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+
+namespace Valvito.CommonLogic.BusinessObjects.Probability
+{
+    public class ProbabilityDistribution
+    {
+        List<Pair> pairs = new List<Pair>();
+
+        private Pair[] pairsArray;
+
+        internal Pair[] PairsArray
+        {
+            get { return pairsArray; }
+            set { pairsArray = value; }
+        }
+        
+        private double valueSumm = 0;
+
+        private int experimentsCount = 0;
+
+        public ProbabilityDistribution()
+        {
+            LogicalLog.Write("Десериализация объекта класса" + this.GetType().Name);
+        }
+
+        public ProbabilityDistribution(Pair[] pairs)
+        {
+            for (int i = 0; i < pairs.Length; i++)
+            {
+                this.pairs.Add(pairs[i]);
+            }
+        }
+
+        /// <summary>
+        /// The sum and count are built from the pairs only on the first read, while the count is
+        /// still zero; after that AddResult keeps them current.
+        /// </summary>
+        public double Expectancy
+        {
+            get
+            {
+                if (experimentsCount == 0)
+                {
+                    foreach (Pair pair in pairs)
+                    {
+                        valueSumm += pair.Count*pair.Value;
+                        experimentsCount += pair.Count;
+                    }
+                }
+                // With no pairs this divides zero by zero. Example: pairs (2, count 3) and (5,
+                // count 1) give 11/4 = 2.75.
+                double result = valueSumm/experimentsCount;
+                result = Math.Round(result, 2);
+                return result;
+            }
+        }
+
+        public void AddResult(double result)
+        {
+            foreach (Pair pair in pairs)
+            {
+                if (pair.Value == result)
+                {
+                    pair.Count += 1;
+                    this.experimentsCount++;
+                    this.valueSumm += result;
+                    return;
+                }
+            }
+            // A new value is added as a new pair, but the running sum and count are not updated,
+            // so the expectancy leaves it out until the totals are rebuilt.
+            Pair newPair = new Pair(result);
+            pairs.Add(newPair);
+            this.PairsArray = pairs.ToArray();
+        }
+
+        public override string ToString()
+        {
+            return Expectancy.ToString();
+        }
+    }
+}

@@ -1,0 +1,850 @@
+using System.Collections.Generic;
+using System.Linq;
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using Valvito.CommonLogic.BusinessObjects;
+using Valvito.CommonLogic;
+
+namespace Valvito.User.Keepers
+{
+    //Класс, реализующий фукнции поиска алгоритмов, основанных на полном просмотре. К таким алгоритмам относятся поиск в глубину, в ширину и обратный поиск.
+    public class BasicK : Keepers.AbstractKeeper
+    {
+        public static string flagALG;
+        
+        public BasicK(Valvito.CommonLogic.BusinessObjects.Base currentBase):base(currentBase)
+        {
+            avaiableBudget = 9999999;
+        }
+
+        /// <summary>
+        /// Picks the algorithm by the exact value of flagALG. Any other value runs no search and
+        /// returns an empty list. The search routines prune and edit the caller's tasks list in
+        /// place.
+        /// </summary>
+        public override List<Valvito.CommonLogic.BusinessObjects.Plan> Search(List<Valvito.CommonLogic.BusinessObjects.Task> tasks, List<Valvito.CommonLogic.Condition> initConditions, List<Valvito.CommonLogic.Condition> goalConditions)
+        {
+            
+            // initialState, goalState and Log.currentState all hold the caller's list itself, not
+            // a copy. Anything later done to initialState, such as the Clear in the breadth-first
+            // branch, also changes initConditions and the logged state.
+            initialState = initConditions;
+            goalState = goalConditions;
+            Valvito.CommonLogic.Log.currentState = initConditions;
+            List<Valvito.CommonLogic.BusinessObjects.Plan> results = new List<Valvito.CommonLogic.BusinessObjects.Plan>();
+            List<Valvito.CommonLogic.BusinessObjects.Task> zeroPreCondTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+
+            List<Valvito.CommonLogic.BusinessObjects.Plan> plan = new List<Valvito.CommonLogic.BusinessObjects.Plan>();
+
+            Globaltasks = tasks;
+            if (flagALG == "DepthFirstSearch")
+            {
+                // Tasks with no preconditions can start from any state. They are set aside so the
+                // first depth-first pass only builds chains that grow out of the given initial
+                // conditions.
+                if (initialState.Count != 0)
+                {
+                    foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasks)
+                    {
+                        if (t.PreConditions.Count == 0)
+                        {
+                            zeroPreCondTasks.Add(t);
+                        }
+                    }
+                    if (zeroPreCondTasks.Count != 0)
+                    {
+                        foreach (Valvito.CommonLogic.BusinessObjects.Task t in zeroPreCondTasks)
+                        {
+                            // This removes from the list the caller passed in, so the caller sees
+                            // the shorter list afterwards. The removal runs over zeroPreCondTasks,
+                            // because removing from tasks while enumerating it would throw.
+                            tasks.Remove(t);
+                        }
+                    }
+                }
+                plan = DepthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.Task>(), tasks, initialState, results, initialState);
+                // A single result is returned without filtering. Only two or more results give
+                // FilterDSResult anything to compare.
+                if (plan.Count > 1)
+                {
+                    FilterDSResult(plan);
+                    return plan;
+                }
+                else if (Min(initialState) < Min(goalState))
+                {
+                    if (plan.Count == 0 && zeroPreCondTasks.Count != 0)
+                    {
+                        tasks.AddRange(zeroPreCondTasks);
+                        plan = DepthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.Task>(), tasks, initialState, results, initialState);
+                        FilterDSResult(plan);
+                    }
+                }
+            }
+            if (flagALG == "BreadthFirstSearch")
+            {
+                // Breadth-first runs only when the smallest initial ID is below the smallest goal
+                // ID. Otherwise it returns an empty list.
+                if (Min(initialState) < Min(goalState))
+                {
+                    if (initialState.Count != 0)
+                    {
+                        foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasks)
+                        {
+                            if (t.PreConditions.Count == 0)
+                            {
+                                zeroPreCondTasks.Add(t);
+                            }
+                        }
+                        if (zeroPreCondTasks.Count != 0)
+                        {
+                            foreach (Valvito.CommonLogic.BusinessObjects.Task t in zeroPreCondTasks)
+                            {
+                                tasks.Remove(t);
+                            }
+                        }
+                    }
+                    plan = BreadthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>(), tasks, initialState, results, new List<Valvito.CommonLogic.BusinessObjects.Task>());
+                    if (plan.Count == 0 && zeroPreCondTasks.Count != 0)
+                    {
+                        tasks.AddRange(zeroPreCondTasks);
+                        // The retry starts from no conditions at all, so only the restored
+                        // zero-precondition tasks can open a chain. Clearing also empties the
+                        // caller's initConditions list.
+                        initialState.Clear();
+                        plan = BreadthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>(), tasks, initialState, results, new List<Valvito.CommonLogic.BusinessObjects.Task>());
+                    }
+                }
+            }
+            if (flagALG == "BackwardSearch")
+            {
+                List<Valvito.CommonLogic.Condition> notInitTasksPP = new List<Valvito.CommonLogic.Condition>();
+                List<Valvito.CommonLogic.BusinessObjects.Task> tasksCopy = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                tasksCopy.AddRange(tasks);
+
+                // With no initial conditions, the post-conditions of the tasks that need nothing
+                // become the starting state. Those tasks are appended to every plan backward
+                // search finds. If no such task exists, there is no start and an empty list is
+                // returned.
+                if (initConditions.Count == 0)
+                {
+                    foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasks)
+                    {
+                        if (t.PreConditions.Count == 0)
+                        {
+                            // This adds to the field, not the local list of the same name. Entries
+                            // stay there across calls on the same instance.
+                            this.zeroPreCondTasks.Add(t);
+                            notInitTasksPP.AddRange(t.PostConditions);
+                        }
+                    }
+                    if (this.zeroPreCondTasks.Count != 0)
+                    {
+                        initialState = notInitTasksPP;
+                    }
+                    else
+                    {
+                        return plan;
+                    }
+                }
+                else
+                {
+                    // The loop keeps the condition with the smallest ID, and the last one wins
+                    // among equal IDs. Any task needing a condition with an ID below it is dropped
+                    // from the search.
+                    Valvito.CommonLogic.Condition max = initConditions[0];
+                    foreach (Valvito.CommonLogic.Condition cond in initConditions)
+                    {
+                        if (cond.ID <= max.ID)
+                        {
+                            max = cond;
+                        }
+                    }
+                    // Enumerates tasksCopy so that tasks can be removed while iterating. Removing
+                    // from the list being enumerated would throw InvalidOperationException.
+                    foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasksCopy)
+                    {
+                        if (t.PreConditions.Count == 0)
+                        {
+                            tasks.Remove(t);
+                        }
+                        else
+                        {
+                            foreach (Valvito.CommonLogic.Condition cond in t.PreConditions)
+                            {
+                                if (cond.ID < max.ID)
+                                {
+                                    tasks.Remove(t);
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+              
+                // The goal is passed both as the full condition set and as the initial frontier
+                // (smallPost), so the first level looks for tasks that produce every goal
+                // condition.
+                plan = BackwardSearch(goalConditions, tasks, new List<Valvito.CommonLogic.BusinessObjects.BSStruct>(), results, new List<Valvito.CommonLogic.BusinessObjects.Task>(), goalConditions);
+            }
+            return plan;
+        }
+
+        private static int maxLength = 0;
+
+        /// <summary>
+        /// True when a plan's title is shorter than maxLength. It has the shape of a predicate for
+        /// List.RemoveAll.
+        /// </summary>
+        private static bool RemCond(Valvito.CommonLogic.BusinessObjects.Plan pl)
+        {
+            if (pl.Title.Length < maxLength)
+                return true;
+            return false;
+        }
+
+        /// <summary>
+        /// Returns the smallest condition ID, or 0 for an empty list. Callers compare these values,
+        /// so an empty initial state counts as ID 0.
+        /// </summary>
+        private int Min(List<Valvito.CommonLogic.Condition> conds)
+        {
+            if (conds.Count != 0)
+            {
+                Valvito.CommonLogic.Condition minCond = conds[0];
+                foreach (Valvito.CommonLogic.Condition cond in conds)
+                {
+                    if (cond.ID <= minCond.ID)
+                    {
+                        minCond = cond;
+                    }
+                }
+                return minCond.ID;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Keeps the plan with the shortest title, the last one among equals. It then drops every
+        /// other plan whose title contains that title, or contains that title without its first
+        /// three or last three characters. The list is edited in place.
+        /// </summary>
+        private void FilterDSResult(List<Valvito.CommonLogic.BusinessObjects.Plan> result)
+        {
+            if (result.Count > 1)
+            {
+                Valvito.CommonLogic.BusinessObjects.Plan minLength = result[0];
+                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in result)
+                {
+                    if (planA.Title.Length <= minLength.Title.Length)
+                    {
+                        minLength = planA;
+                    }
+                }
+                // bestRes is rebuilt from the kept plan's tasks. Its title is then used as the
+                // search text.
+                Valvito.CommonLogic.BusinessObjects.Plan bestRes = new Valvito.CommonLogic.BusinessObjects.Plan(minLength.Tasks);
+                List<Valvito.CommonLogic.BusinessObjects.Plan> reserveResult = new List<Valvito.CommonLogic.BusinessObjects.Plan>();
+                reserveResult.AddRange(result);
+                // The best plan is left out of reserveResult, so it never matches itself and
+                // always stays in result.
+                reserveResult.Remove(minLength);
+
+                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in reserveResult)
+                {
+                    int indexPos = planA.Title.IndexOf(bestRes.Title);
+                    if (indexPos >= 0)
+                    {
+                        result.Remove(planA);
+                    }
+                }
+
+                // String.Remove throws ArgumentOutOfRangeException if the best title is shorter
+                // than three characters.
+                string withoutFirstTask = bestRes.Title.Remove(0, 3);
+                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in reserveResult)
+                {
+                    int indexPos = planA.Title.IndexOf(withoutFirstTask);
+                    if (indexPos >= 0)
+                    {
+                        result.Remove(planA);
+                    }
+                }
+
+                string withoutLastTask = bestRes.Title.Remove(bestRes.Title.Length - 3, 3);
+                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in reserveResult)
+                {
+                    int indexPos = planA.Title.IndexOf(withoutLastTask);
+                    if (indexPos >= 0)
+                    {
+                        result.Remove(planA);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Two plans count as the same when their titles are equal. Task lists that differ but give
+        /// the same title are treated as duplicates.
+        /// </summary>
+        private bool IsContains(List<Valvito.CommonLogic.BusinessObjects.Plan> res, Valvito.CommonLogic.BusinessObjects.Plan plan)
+        {
+            foreach (Valvito.CommonLogic.BusinessObjects.Plan elem in res)
+            {
+                if (elem.Title == plan.Title)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Sums the expected cost of each task. For example, expectancies 2.5 and 4 give 6.5. An
+        /// empty list costs 0.
+        /// </summary>
+        private double CountCost(List<Valvito.CommonLogic.BusinessObjects.Task> tasks)
+        {
+            double money = 0;
+            foreach (Valvito.CommonLogic.BusinessObjects.Task task in tasks)
+            {
+                money += task.PDCost.Expectancy;
+            }
+            return money;
+        }
+
+        #region Поиск в глубину
+        /// <summary>
+        /// When true, the time to the first stored result is measured once and written to
+        /// firstResult. The caller sets beginTickFirst with QueryPerformanceCounter before the
+        /// search.
+        /// </summary>
+        public static bool measureValue = false;
+        [DllImport("KERNEL32")]
+        private static extern bool QueryPerformanceCounter(out long lpPerformanceCount);
+        [DllImport("Kernel32.dll")]
+        private static extern bool QueryPerformanceFrequency(out long lpFrequency);
+
+        public static long beginTickFirst = 0;
+        public static double firstResult = 0;
+        private long endTickFirst = 0, freqFirst = 0;
+
+        private void FirstValueExec()
+        {
+            QueryPerformanceCounter(out endTickFirst);
+            QueryPerformanceFrequency(out freqFirst);
+
+            // Ticks divided by ticks per second gives seconds. For example, 3,000,000 ticks at
+            // 10,000,000 Hz is 0.3 s.
+            firstResult = ((double)endTickFirst - (double)beginTickFirst) / freqFirst;
+            // Cleared so that later results, and later searches, do not overwrite the first-result
+            // time until measuring is switched on again.
+            measureValue = false;
+        }
+
+        /// <summary>
+        /// Recursive depth-first search. It first tries tasks that can start from smallPre, the
+        /// conditions added by the last task, so chains follow the newest conditions. Only if none
+        /// can does it fall back to the full accumulated state pre. Results collect in the shared
+        /// results list.
+        /// </summary>
+        private List<Valvito.CommonLogic.BusinessObjects.Plan> DepthFirstSearch(List<Valvito.CommonLogic.BusinessObjects.Task> plan, List<Valvito.CommonLogic.BusinessObjects.Task> otherTasks, List<Valvito.CommonLogic.Condition> pre, List<Valvito.CommonLogic.BusinessObjects.Plan> results, List<Valvito.CommonLogic.Condition> smallPre)
+        {
+            List<Valvito.CommonLogic.BusinessObjects.Task> available = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+            available.AddRange(otherTasks);
+            // IsUsedSmallPre is an instance field and recursive calls reset it. After a child call
+            // returns, the value seen here reflects the deepest call rather than this loop.
+            IsUsedSmallPre = false;
+            foreach (Valvito.CommonLogic.BusinessObjects.Task task in otherTasks)
+            {
+                if (TaskCanBeStarted(smallPre, task))
+                {
+                    IsUsedSmallPre = true;
+                    List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, task.PostConditions);
+                    List<Valvito.CommonLogic.Condition> addedCond = new List<Valvito.CommonLogic.Condition>();
+                    addedCond.AddRange(task.PostConditions);
+                    // available is a copy of otherTasks. A task is dropped from it before the
+                    // recursive call so that deeper levels cannot reuse it or any sibling already
+                    // tried.
+                    available.Remove(task);
+                    // With a single goal condition, only the last task's post-conditions are
+                    // tested. With several goals, the whole accumulated state is tested instead.
+                    if (goalState.Count == 1)
+                    {
+                        if (!Contains(goalState, addedCond))
+                        {
+                            List<Valvito.CommonLogic.BusinessObjects.Task> planToRec = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                            planToRec.AddRange(plan);
+                            planToRec.Add(task);
+                            DepthFirstSearch(planToRec, available, currentCond, results, addedCond);
+                        }
+                        else
+                        {
+                            plan.Add(task);
+                            Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(plan);
+                            // Removing from otherTasks during its own foreach is safe only because
+                            // the method returns at once without stepping the enumerator again.
+                            otherTasks.Remove(task);
+                            if (!IsContains(results, temp))
+                            {
+                                if (measureValue)
+                                {
+                                    if (results.Count == 0)
+                                    {
+                                        FirstValueExec();
+                                    }
+                                }
+                                results.Add(temp);
+                            }
+                            return results;
+                        }
+                    }
+                    else
+                        if (!Contains(goalState, currentCond))
+                        {
+                            List<Valvito.CommonLogic.BusinessObjects.Task> planToRec = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                            planToRec.AddRange(plan);
+                            planToRec.Add(task);
+                            DepthFirstSearch(planToRec, available, currentCond, results, addedCond);
+                        }
+                        else
+                        {
+                            plan.Add(task);
+                            Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(plan);
+                            otherTasks.Remove(task);
+                            if (!IsContains(results, temp))
+                            {
+                                if (measureValue)
+                                {
+                                    if (results.Count == 0)
+                                    {
+                                        FirstValueExec();
+                                    }
+                                }
+                                results.Add(temp);
+                            }
+                            return results;
+                        }
+                }
+            }
+
+            // This runs only when no task could start from the newest conditions alone.
+            if (!IsUsedSmallPre)
+            {
+                foreach (Valvito.CommonLogic.BusinessObjects.Task task in otherTasks)
+                {
+                    if (TaskCanBeStarted(pre, task))
+                    {
+
+                        List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, task.PostConditions);
+                        List<Valvito.CommonLogic.Condition> addedCond = new List<Valvito.CommonLogic.Condition>();
+                        addedCond.AddRange(task.PostConditions);
+                        available.Remove(task);
+                        if (!Contains(goalState, addedCond))
+                        {
+                            List<Valvito.CommonLogic.BusinessObjects.Task> planToRec = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                            planToRec.AddRange(plan);
+                            planToRec.Add(task);
+                            DepthFirstSearch(planToRec, available, currentCond, results, addedCond);
+                        }
+                        else
+                        {
+                            plan.Add(task);
+                            Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(plan);
+                            otherTasks.Remove(task);
+                            if (!IsContains(results, temp))
+                            {
+                                if (measureValue)
+                                {
+                                    if (results.Count == 0)
+                                    {
+                                        FirstValueExec();
+                                    }
+                                }
+                                results.Add(temp);
+                            }
+                            return results;
+                        }
+                    }
+                }
+            }
+            return results;
+        }
+        #endregion
+
+        #region Поиск в ширину
+        bool forIndex = false;
+
+        /// <summary>
+        /// True only when every condition is also in taskCond. On a partial match, flagAdd is set
+        /// if taskCond touches PreGoalConditions, but false is still returned.
+        /// </summary>
+        private bool ContainsBFS(List<Valvito.CommonLogic.Condition> conditions, List<Valvito.CommonLogic.Condition> taskCond)
+        {
+            int numMatches = 0;
+            foreach (Valvito.CommonLogic.Condition cond in conditions)
+            {
+                if (!taskCond.Contains(cond))
+                {
+                    numMatches++;
+                }
+            }
+            if (numMatches > 0)
+            {
+                foreach (Valvito.CommonLogic.Condition cond in taskCond)
+                {
+                    if (PreGoalConditions.Contains(cond))
+                    {
+                        flagAdd = true;
+                        return false;
+                    }
+                }
+                return false;
+            }
+            else
+            {
+                return true;
+            }
+        }
+
+        List<Valvito.CommonLogic.BusinessObjects.SearchStruct> planSuspect = new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>();
+        bool flagAdd = false;
+        private List<Valvito.CommonLogic.Condition> PreGoalConditions = new List<Valvito.CommonLogic.Condition>();
+        private List<Valvito.CommonLogic.BusinessObjects.Task> Globaltasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+
+        bool QWasZero = false;
+        List<Valvito.CommonLogic.Condition> SpecCond = new List<Valvito.CommonLogic.Condition>();
+        bool SpecFlag = true;
+
+        /// <summary>
+        /// Recursive breadth-first search. Each queue entry carries its task chain, the state it
+        /// reaches, its summed cost and the tasks still unused. The first entry within budget that
+        /// meets the goal ends this call.
+        /// </summary>
+        private List<Valvito.CommonLogic.BusinessObjects.Plan> BreadthFirstSearch(List<Valvito.CommonLogic.BusinessObjects.SearchStruct> queue, List<Valvito.CommonLogic.BusinessObjects.Task> otherTasks, List<Valvito.CommonLogic.Condition> pre, List<Valvito.CommonLogic.BusinessObjects.Plan> results, List<Valvito.CommonLogic.BusinessObjects.Task> taskToAdd)
+        {
+            List<Valvito.CommonLogic.BusinessObjects.Task> tasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+            tasks.AddRange(otherTasks);
+            foreach (Valvito.CommonLogic.BusinessObjects.Task task in otherTasks)
+            {
+                if (TaskCanBeStarted(pre, task))
+                {
+                    // A task already in the current chain is never added twice.
+                    if (!taskToAdd.Contains(task))
+                    {
+                        if (!QWasZero)
+                        {
+                            tasks.Remove(task);
+                            List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, task.PostConditions);
+                            // The task is added only while the SearchStruct is built, then
+                            // removed, so every sibling entry starts from the same chain prefix.
+                            taskToAdd.Add(task);
+                            queue.Add(new Valvito.CommonLogic.BusinessObjects.SearchStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks));
+                            taskToAdd.Remove(task);
+                        }
+                        else
+                        {
+                            tasks.Remove(task);
+                            taskToAdd.Add(task);
+                            SpecCond.AddRange(task.PostConditions);
+                            break;
+                        }
+                    }
+                }
+            }
+            if (QWasZero)
+            {
+                if (SpecCond.Count != 0)
+                {
+                    List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, SpecCond);
+                    queue.Add(new Valvito.CommonLogic.BusinessObjects.SearchStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks));
+                    SpecCond.Clear();
+                    // SpecFlag stays false for the life of the instance. After this, an empty
+                    // queue no longer starts another phase.
+                    SpecFlag = false;
+                }
+            }
+            foreach (Valvito.CommonLogic.BusinessObjects.SearchStruct elem in queue)
+            {
+                // Entries over avaiableBudget are skipped with a message box for each one. The
+                // search carries on with the other entries.
+                if (elem.MoneyRequired <= avaiableBudget)
+                {
+                    if (!Contains(goalState, elem.Conditions))
+                    {
+                        forIndex = false;
+                        flagAdd = false;
+                        List<Valvito.CommonLogic.Condition> currentCond = new List<Valvito.CommonLogic.Condition>();
+                        currentCond.AddRange(elem.Conditions);
+                        List<Valvito.CommonLogic.BusinessObjects.Task> taskPlan = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                        taskPlan.AddRange(elem.Tasks);
+                        List<Valvito.CommonLogic.BusinessObjects.SearchStruct> path = new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>();
+                        path.AddRange(queue);
+                        // The child call gets the queue without this entry, so it is not expanded
+                        // again at the next level.
+                        path.Remove(elem);
+                        BreadthFirstSearch(path, tasks, currentCond, results, taskPlan);
+                    }
+                    else
+                    {
+                        QWasZero = false;
+                        Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(elem.Tasks);
+                        if (!IsContains(results, temp))
+                        {
+                            if (measureValue)
+                            {
+                                if (results.Count == 0)
+                                {
+                                    FirstValueExec();
+                                }
+                            }
+                            results.Add(temp);
+                            // The entry is removed while queue is being enumerated. This works
+                            // only because the method returns right after.
+                            queue.Remove(elem);
+                        }
+                        return results;
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Недостаточно средств");
+                }
+            }
+
+            // An empty queue with a non-empty chain starts one retry over the tasks not yet in the
+            // chain. A second empty queue in a row ends the search.
+            if (queue.Count == 0)
+            {
+                if (taskToAdd.Count != 0)
+                {
+                    if (SpecFlag)
+                    {
+                        if (!QWasZero)
+                        {
+                            QWasZero = true;
+                        }
+                        else
+                        {
+                            QWasZero = false;
+                            return results;
+                        }
+                        List<Valvito.CommonLogic.BusinessObjects.Task> addTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                        addTasks.AddRange(Globaltasks);
+                        foreach (Valvito.CommonLogic.BusinessObjects.Task task in taskToAdd)
+                        {
+                            if (addTasks.Contains(task))
+                            {
+                                addTasks.Remove(task);
+                            }
+                        }
+                        BreadthFirstSearch(queue, addTasks, pre, results, taskToAdd);
+                    }
+                }
+            }
+            return results;
+        }
+        #endregion
+
+        #region Обратный поиск
+        bool IsUsedSmallPre = false;
+        bool IsUsedSmallPost = false;
+        private List<Valvito.CommonLogic.BusinessObjects.Task> zeroPreCondTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+        
+        /// <summary>
+        /// True only when the task produces every condition in postConditions. An empty list gives
+        /// true.
+        /// </summary>
+        private bool TaskCanCover(List<Valvito.CommonLogic.Condition> postConditions, Valvito.CommonLogic.BusinessObjects.Task task)
+        {
+            foreach (Valvito.CommonLogic.Condition cond in postConditions)
+            {
+                if (!task.PostConditions.Contains(cond))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// True when the task produces at least one of the conditions. An empty list gives false.
+        /// </summary>
+        private bool TaskCanBeStartedPost(List<Valvito.CommonLogic.Condition> postConditions, Valvito.CommonLogic.BusinessObjects.Task task)
+        {
+            foreach (Valvito.CommonLogic.Condition cond in postConditions)
+            {
+                if (task.PostConditions.Contains(cond))
+                {
+                    return true;
+                }
+
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Removes duplicates and keeps first-occurrence order, using Condition equality as
+        /// List.Contains applies it.
+        /// </summary>
+        private List<Valvito.CommonLogic.Condition> Correction(List<Valvito.CommonLogic.Condition> conds)
+        {
+            List<Valvito.CommonLogic.Condition> result = new List<Valvito.CommonLogic.Condition>();
+            foreach (Valvito.CommonLogic.Condition cond in conds)
+            {
+                if (!result.Contains(cond))
+                {
+                    result.Add(cond);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns the condition with the highest ID, the first one among equals, or null for an
+        /// empty list.
+        /// </summary>
+        private Valvito.CommonLogic.Condition Max(List<Valvito.CommonLogic.Condition> conds)
+        {
+            if (conds.Count > 0)
+            {
+                Valvito.CommonLogic.Condition maxV = conds[0];
+                foreach (Valvito.CommonLogic.Condition cond in conds)
+                {
+                    if (cond.ID > maxV.ID)
+                    {
+                        maxV = cond;
+                    }
+                }
+                return maxV;
+            }
+            return null;
+        }
+
+
+        /// <summary>
+        /// Recursive backward search from the goal. A task fits when it produces the frontier
+        /// conditions (smallPost). Its preconditions become the new frontier. A plan is recorded
+        /// once the frontier is judged, by Contains, to be covered by the initial state.
+        /// </summary>
+        private List<Valvito.CommonLogic.BusinessObjects.Plan> BackwardSearch(List<Valvito.CommonLogic.Condition> post, List<Valvito.CommonLogic.BusinessObjects.Task> availableTasks, List<Valvito.CommonLogic.BusinessObjects.BSStruct> queueBS, List<Valvito.CommonLogic.BusinessObjects.Plan> results, List<Valvito.CommonLogic.BusinessObjects.Task> taskToAdd, List<Valvito.CommonLogic.Condition> smallPost)
+        {
+            List<Valvito.CommonLogic.BusinessObjects.Task> tasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+            tasks.AddRange(availableTasks);
+            IsUsedSmallPost = false;
+            foreach (Valvito.CommonLogic.BusinessObjects.Task task in availableTasks)
+            {
+                // An empty frontier ends this call at the first task, returning the results so
+                // far.
+                if (smallPost.Count != 0)
+                {
+                    if (TaskCanCover(smallPost, task))
+                    {
+                        IsUsedSmallPost = true;
+                        List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(post, task.PreConditions);
+                        List<Valvito.CommonLogic.Condition> addedCond = new List<Valvito.CommonLogic.Condition>();
+                        addedCond.AddRange(task.PreConditions);
+                        tasks.Remove(task);
+                        taskToAdd.Add(task);
+                        queueBS.Add(new Valvito.CommonLogic.BusinessObjects.BSStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks, addedCond));
+                        taskToAdd.Remove(task);
+                    }
+                }
+                else
+                {
+                    return results;
+                }
+            }
+            // When no task produces the whole frontier, every task that produces any needed
+            // condition is taken together into a single entry.
+            if (!IsUsedSmallPost)
+            {
+                if (availableTasks.Count != 0)
+                {
+                    List<Valvito.CommonLogic.Condition> currentCond = new List<Valvito.CommonLogic.Condition>();
+                    foreach (Valvito.CommonLogic.BusinessObjects.Task task in availableTasks)
+                    {
+                        if (TaskCanBeStartedPost(post, task))
+                        {
+                            currentCond.AddRange(task.PreConditions);
+                            tasks.Remove(task);
+                            taskToAdd.Add(task);
+                        }
+                    }
+                    List<Valvito.CommonLogic.Condition> queueCond1 = Valvito.CommonLogic.Condition.Summation(post, currentCond);
+                    List<Valvito.CommonLogic.Condition> queueCond2 = Correction(currentCond);
+                    // When more than one precondition is collected, the next frontier is narrowed
+                    // to the distinct one with the highest ID.
+                    if (currentCond.Count > 1)
+                    {
+                        List<Valvito.CommonLogic.Condition> queueCond3 = new List<Valvito.CommonLogic.Condition>();
+                        queueCond3.Add(Max(queueCond2));
+                        queueBS.Add(new Valvito.CommonLogic.BusinessObjects.BSStruct(taskToAdd, queueCond1, CountCost(taskToAdd), tasks, queueCond3));
+                    }
+                    else
+                    {
+                        // No producing task means no preconditions, so this branch cannot go
+                        // further.
+                        if (currentCond.Count == 0)
+                        {
+                            return results;
+                        }
+                        queueBS.Add(new Valvito.CommonLogic.BusinessObjects.BSStruct(taskToAdd, queueCond1, CountCost(taskToAdd), tasks, currentCond));
+                    }
+
+                }
+            }
+            foreach (Valvito.CommonLogic.BusinessObjects.BSStruct elem in queueBS)
+            {
+                if (elem.MoneyRequired <= avaiableBudget)
+                {
+                    if (!Contains(elem.SmallCond, initialState))
+                    {
+                        List<Valvito.CommonLogic.Condition> currentCond = new List<Valvito.CommonLogic.Condition>();
+                        currentCond.AddRange(elem.Conditions);
+                        List<Valvito.CommonLogic.BusinessObjects.Task> currentTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                        currentTasks.AddRange(elem.Tasks);
+                        List<Valvito.CommonLogic.BusinessObjects.BSStruct> currentPath = new List<Valvito.CommonLogic.BusinessObjects.BSStruct>();
+                        currentPath.AddRange(queueBS);
+                        currentPath.Remove(elem);
+                        BackwardSearch(currentCond, tasks, currentPath, results, currentTasks, elem.SmallCond);
+                    }
+                    else
+                    {
+                        Valvito.CommonLogic.BusinessObjects.Plan temp =new Valvito.CommonLogic.BusinessObjects.Plan(elem.Tasks);
+                        if (zeroPreCondTasks.Count != 0)
+                        {
+                            foreach (Valvito.CommonLogic.BusinessObjects.Task t in zeroPreCondTasks)
+                            {
+                                // Zero-precondition tasks that stood in for the initial state are
+                                // appended at the end of the plan.
+                                temp.AddTask(t);
+                            }
+                        }
+                        if (!IsContains(results, temp))
+                        {
+                            if (measureValue)
+                            {
+                                if (results.Count == 0)
+                                {
+                                    FirstValueExec();
+                                }
+                            }
+                            results.Add(temp);
+                            // Removed inside the foreach over queueBS. The immediate return keeps
+                            // the enumerator from moving again.
+                            queueBS.Remove(elem);
+                        }
+                        return results;
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("Недостаточно средств");
+                }
+            }
+            return results;
+        }
+        #endregion
+    }
+}

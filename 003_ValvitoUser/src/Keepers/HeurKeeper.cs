@@ -1,0 +1,169 @@
+using System.Collections.Generic;
+using Valvito.CommonLogic;
+using Valvito.CommonLogic.BusinessObjects;
+
+namespace Valvito.User.Keepers
+{
+    /// <summary>
+    /// Greedy search: repeatedly picks the highest-valued task, adds its unmet preconditions as new
+    /// goals and drops the goals it produces.
+    /// </summary>
+    public class HeurKeeper : AbstractKeeper
+    {
+        private List<Task> availableTasks = new List<Task>();
+        private List<Task> freeTasks = new List<Task>();
+
+        public HeurKeeper(Base currentBase) : base(currentBase)
+        {
+            // Large budget so the budget does not restrict this search.
+            avaiableBudget = 9.999999E+06;
+        }
+
+        public override List<Plan> Search(List<Task> tasks, List<Condition> initConditions, List<Condition> goalConditions)
+        {
+            initialState = initConditions;
+            goalState = goalConditions;
+            availableTasks = tasks;
+
+            List<Condition> availableConditions = new List<Condition>();
+
+            List<Plan> res = new List<Plan>();
+            // Values are evaluated on conditions and tasks before the search because
+            // GetTheBestTask ranks by them.
+            foreach (Condition availableCondition in curBase.AvailableConditions)
+            {
+                availableCondition.Evaluate(tasks);
+            }
+            
+            foreach (Task task in tasks)
+            {
+                task.Evaluate(goalState);
+            }
+            Plan result = HeurSearch(initConditions, goalConditions, tasks, new Plan());
+            res.Add(result);
+            return res;
+        }
+
+        private Plan HeurSearch(List<Condition> initials, List<Condition> goals, List<Task> availableTasks, Plan result)
+        {
+            while (availableTasks.Count > 0)
+            {
+                Task buf = GetTheBestTask(availableTasks);
+                if (buf == null)
+                {
+                    return null;
+                }
+
+                //все послеусловия выбраной задачи удаляются из целей
+                List<Condition> bufGoalConditions = new List<Condition>();
+                List<Condition> curGoals = new List<Condition>();
+                curGoals.AddRange(goals);
+                foreach (Condition cond in buf.PreConditions)
+                {
+                    // Only preconditions neither initially held nor already goals become new
+                    // subgoals.
+                    if (!initials.Contains(cond) && !goals.Contains(cond))
+                    {
+                        curGoals.Add(cond);
+                        cond.UnDone(availableTasks);
+                    }
+                }
+
+                List<Condition> removed = new List<Condition>();
+                foreach (Condition cond in buf.PostConditions)
+                {
+                    curGoals.Remove(cond);
+                    cond.Done(availableTasks);
+                }
+
+                if (result.Tasks.Contains(buf))
+                {
+                    result.Tasks.Remove(buf);
+                }
+                // The chosen task goes first, since the search works back from the goals; an
+                // earlier copy is moved rather than duplicated.
+                result.Tasks.Insert(0, buf);
+
+                if (curGoals.Count == 0)
+                {
+                    return result;
+                }
+                List<Task> bufTasks = new List<Task>();
+                // Recursion restarts from the full task list given to Search, minus the chosen
+                // task, not from the narrowed list.
+                bufTasks.AddRange(this.availableTasks);
+
+                bufTasks.Remove(buf);
+                    Plan temp = HeurSearch(initials, curGoals, bufTasks, result);
+                    // On a dead end the task is dropped from the plan and this level's candidates,
+                    // and the loop tries the next best.
+                    if (temp == null)
+                    {
+                        result.Tasks.Remove(buf);
+                        availableTasks.Remove(buf);
+                    }
+                    else
+                    {
+                        return temp;
+                    }
+            }
+            return null;
+        }
+
+        private void ReEvaluate(List<Condition> addedGoals, List<Condition> removedGoals, List<Task> tasks)
+        {
+        }
+
+        /// <summary>
+        /// Highest Value wins, ties broken by higher Accessibility; returns null when the list is
+        /// empty or the best value is 0.
+        /// </summary>
+        private Task GetTheBestTask(List<Task> availableTasks)
+        {
+            if (availableTasks.Count == 0)
+            {
+                return null;
+            }
+            Task res = availableTasks[0];
+            foreach (Task task in availableTasks)
+            {
+                if (res.Value == task.Value)
+                {
+                    if (res.Accessibility< task.Accessibility )
+                        res = task;
+                }
+                if(res.Value<task.Value)
+                {
+                    res = task;
+                }                
+            }
+
+            if (res.Value == 0)
+            {
+                return null;
+            }
+            return res;
+        }
+
+        private double CountCost(List<Task> tasks)
+        {
+            double periodCost = 0;
+            foreach (Task task in tasks)
+            {
+                periodCost += task.PDCost.Expectancy;
+            }
+
+            return periodCost;
+        }
+
+        private bool TaskCanBeStartedPost(List<Condition> postConditions, Task task)
+        {
+            foreach (Condition cond in postConditions)
+            {           
+                if (task.PostConditions.Contains(cond))
+                    return true;
+            }
+            return false;
+        }
+    }
+}
