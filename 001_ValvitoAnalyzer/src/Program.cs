@@ -35,7 +35,7 @@ namespace Valvito.Analyzer
         public Program()
         {
             string myPath = System.Environment.CurrentDirectory;
-            string[] pathParts = myPath.Split('\\');
+            string[] pathParts = myPath.Split(Path.DirectorySeparatorChar);
             string baseRoad = "\\Knowledge\\SimpleBase_simp.xml";
             // The knowledge base is looked up three directory levels above the working directory;
             // a path with three or fewer parts gives a zero or negative length here.

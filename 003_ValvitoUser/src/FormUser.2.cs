@@ -31,7 +31,7 @@ namespace Valvito.User
             // three segments. Example: "C:\Valvito\Valvito.User\bin\Debug" gives 5 items, so 2 are kept,
             // which yields "C:\Valvito\Knowledge\SimpleBase_simp.xml".
             string path=System.Environment.CurrentDirectory;
-            string[] pathItems = path.Split(new char[] { '\\' });
+            string[] pathItems = path.Split(new char[] { Path.DirectorySeparatorChar });
             string basePath = "\\Knowledge\\SimpleBase_simp.xml";
             // The working directory needs at least three segments. Otherwise SplitIndex is
             // negative and the array allocation throws.

@@ -31,7 +31,7 @@ namespace Valvito.User.Keepers
             // branch, also changes initConditions and the logged state.
             initialState = initConditions;
             goalState = goalConditions;
-            Valvito.CommonLogic.Log.currentState = initConditions;
+            Log.currentState = initConditions;
             List<Valvito.CommonLogic.BusinessObjects.Plan> results = new List<Valvito.CommonLogic.BusinessObjects.Plan>();
             List<Valvito.CommonLogic.BusinessObjects.Task> zeroPreCondTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
 

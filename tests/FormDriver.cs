@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Valvito.CommonLogic;
+using Valvito.CommonLogic.BusinessObjects;
+using Valvito.User;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Valvito.Tests
+{
+    /// <summary>
+    /// Drives FormUser through its own handlers and controls, as the user's clicks do.
+    /// </summary>
+    internal sealed class FormDriver : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        public readonly FormUser Form = new FormUser();
+
+        public T Get<T>(string field) => (T)typeof(FormUser).GetField(field, Private).GetValue(Form);
+
+        public void Click(string handler) =>
+            typeof(FormUser).GetMethod(handler, Private).Invoke(Form, new object[] { null, EventArgs.Empty });
+
+        public CheckedListBox Tasks => Get<CheckedListBox>("listBoxTasks");
+        public ListBox Plans => Get<ListBox>("listBoxPlans");
+        public string LogText => Get<RichTextBox>("rTextBoxProjLog").Text;
+
+        /// <summary>Checks precondition and goal by ID, every competence, and picks the strategy.</summary>
+        public void Choose(int pre, int goal, string strategy)
+        {
+            Check(Get<CheckedListBox>("listBoxPred"), pre);
+            Check(Get<CheckedListBox>("listBoxPost"), goal);
+            Click("btnSelectAllCompetences_Click");
+            Get<ComboBox>("selectALGcombo").SelectedItem = strategy;
+        }
+
+        private static void Check(CheckedListBox list, int id) =>
+            list.SetItemChecked(list.Items.Cast<Condition>().ToList().FindIndex(c => c.ID == id), true);
+
+        /// <summary>Clicks a task of the tasks list; an expert's dialog it opens gets the given answer.</summary>
+        public void ClickTask(int index, DialogResult answer = DialogResult.None, decimal cost = 0, decimal time = 0)
+        {
+            if (answer != DialogResult.None)
+                Answer(answer, cost, time);
+            Tasks.SelectedIndex = index;
+            Tasks.SetItemChecked(index, !Tasks.GetItemChecked(index));
+        }
+
+        /// <summary>Answers the next expert's dialog: the values go into its fields, then OK or Cancel.</summary>
+        public static void Answer(DialogResult answer, decimal cost, decimal time)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                ExpertForm dialog = Application.OpenForms.OfType<ExpertForm>().FirstOrDefault();
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                ((NumericUpDown)typeof(ExpertForm).GetField("numCost", Private).GetValue(dialog)).Value = cost;
+                ((NumericUpDown)typeof(ExpertForm).GetField("numTime", Private).GetValue(dialog)).Value = time;
+                string button = answer == DialogResult.OK ? "btnOK" : "btnCancel";
+                ((Button)typeof(ExpertForm).GetField(button, Private).GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
+        }
+
+        public void Dispose() => Form.Dispose();
+    }
+}
