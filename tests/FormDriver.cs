@@ -39,31 +39,38 @@ namespace Valvito.Tests
         private static void Check(CheckedListBox list, int id) =>
             list.SetItemChecked(list.Items.Cast<Condition>().ToList().FindIndex(c => c.ID == id), true);
 
-        /// <summary>Clicks a task of the tasks list; an expert's dialog it opens gets the given answer.</summary>
-        public void ClickTask(int index, DialogResult answer = DialogResult.None, decimal cost = 0, decimal time = 0)
+        /// <summary>
+        /// Clicks a task of the tasks list. An expert's dialog it opens gets the given answer, Cancel
+        /// by default; returns whether a dialog opened.
+        /// </summary>
+        public bool ClickTask(int index, DialogResult answer = DialogResult.Cancel, decimal cost = 0, decimal time = 0)
         {
-            if (answer != DialogResult.None)
-                Answer(answer, cost, time);
-            Tasks.SelectedIndex = index;
-            Tasks.SetItemChecked(index, !Tasks.GetItemChecked(index));
+            bool shown = false;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    ExpertForm dialog = Application.OpenForms.OfType<ExpertForm>().FirstOrDefault();
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    shown = true;
+                    Answer(dialog, answer, cost, time);
+                };
+                timer.Start();
+                Tasks.SelectedIndex = index;
+                Tasks.SetItemChecked(index, !Tasks.GetItemChecked(index));
+            }
+            return shown;
         }
 
-        /// <summary>Answers the next expert's dialog: the values go into its fields, then OK or Cancel.</summary>
-        public static void Answer(DialogResult answer, decimal cost, decimal time)
+        /// <summary>Puts the values into the dialog's fields, then presses OK or Cancel.</summary>
+        public static void Answer(ExpertForm dialog, DialogResult answer, decimal cost, decimal time)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                ExpertForm dialog = Application.OpenForms.OfType<ExpertForm>().FirstOrDefault();
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                ((NumericUpDown)typeof(ExpertForm).GetField("numCost", Private).GetValue(dialog)).Value = cost;
-                ((NumericUpDown)typeof(ExpertForm).GetField("numTime", Private).GetValue(dialog)).Value = time;
-                string button = answer == DialogResult.OK ? "btnOK" : "btnCancel";
-                ((Button)typeof(ExpertForm).GetField(button, Private).GetValue(dialog)).PerformClick();
-            };
-            timer.Start();
+            ((NumericUpDown)typeof(ExpertForm).GetField("numCost", Private).GetValue(dialog)).Value = cost;
+            ((NumericUpDown)typeof(ExpertForm).GetField("numTime", Private).GetValue(dialog)).Value = time;
+            string button = answer == DialogResult.OK ? "btnOK" : "btnCancel";
+            ((Button)typeof(ExpertForm).GetField(button, Private).GetValue(dialog)).PerformClick();
         }
 
         public void Dispose() => Form.Dispose();

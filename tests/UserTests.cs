@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Valvito.CommonLogic;
 using Valvito.CommonLogic.BusinessObjects;
@@ -50,13 +51,67 @@ namespace Valvito.Tests
         public void ExpertsOkRecordsTheEnteredCostAndDuration()
         {
             Task task = DataMapper.LoadBaseFromXml(StandardBase).GetTaskById(1);
-            FormDriver.Answer(DialogResult.OK, 1600, 36);
             using (ExpertForm dialog = new ExpertForm(task))
             {
+                dialog.Shown += (sender, e) => FormDriver.Answer(dialog, DialogResult.OK, 1600, 36);
                 Assert.Equal(DialogResult.OK, dialog.ShowDialog());
             }
             Assert.Contains(task.Cost, pair => pair.Value == 1600 && pair.Count == 1);
             Assert.Contains(task.Time, pair => pair.Value == 36 && pair.Count == 1);
+        }
+    
+        [Fact]
+        public void TasksAreConfirmedInOrderHidingAndRestoringTheOtherPlans()
+        {
+            using (FormDriver user = new FormDriver())
+            {
+                user.Choose(1, 3, "BackwardSearch");
+                user.Click("menuItemStart_Click");
+                Assert.Equal(2, user.Plans.Items.Count);
+                user.Plans.SelectedIndex = 0;
+                Label cost = user.Get<Label>("lblCostVal");
+                Assert.Equal("3600", cost.Text);
+
+                Assert.False(user.ClickTask(1));
+                Assert.True(user.ClickTask(0, DialogResult.Cancel));
+                Assert.Empty(user.Tasks.CheckedItems);
+                Assert.Equal(2, user.Plans.Items.Count);
+
+                Assert.True(user.ClickTask(0, DialogResult.OK, 2400, 30));
+                Assert.True(user.ClickTask(1, DialogResult.OK, 1600, 50));
+                Assert.Equal(2, user.Tasks.CheckedItems.Count);
+                Assert.Single(user.Plans.Items);
+                user.Click("listBoxPlans_SelectedIndexChanged");
+                Assert.Equal("3925", cost.Text);
+
+                user.ClickTask(0);
+                Assert.Equal(2, user.Tasks.CheckedItems.Count);
+                user.ClickTask(1);
+                user.ClickTask(0);
+                Assert.Empty(user.Tasks.CheckedItems);
+                Assert.Equal(2, user.Plans.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void ExitSavesTheRecordedValuesToTheOpenBase()
+        {
+            string copy = Path.GetTempFileName();
+            File.Copy(StandardBase, copy, true);
+            using (FormDriver user = new FormDriver())
+            {
+                typeof(FormUser).GetField("currentPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(user.Form, copy);
+                user.Choose(1, 3, "BackwardSearch");
+                user.Click("menuItemStart_Click");
+                user.Plans.SelectedIndex = 0;
+                user.ClickTask(0, DialogResult.OK, 2000, 30);
+                user.Click("ExitMenuItem_Click");
+            }
+            Task saved = DataMapper.LoadBaseFromXml(copy).GetTaskById(3);
+            Assert.Contains(saved.Cost, pair => pair.Value == 2000 && pair.Count == 2);
+            Assert.Equal(2000, saved.PDCost.Expectancy);
+            Assert.Contains(saved.Time, pair => pair.Value == 30 && pair.Count == 1);
+            File.Delete(copy);
         }
     }
 }

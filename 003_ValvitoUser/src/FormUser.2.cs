@@ -325,8 +325,8 @@ namespace Valvito.User
                     else
                     {
                         needBeSaved = true;
+                        deletePlan(currentCheckedList.SelectedItem as Task);
                     }
-                    deletePlan(currentCheckedList.SelectedItem as Task);
                     break;
                 case CheckState.Checked:
                     if ((index = currentCheckedList.SelectedIndex) < (currentCheckedList.Items.Count - 1))
@@ -334,7 +334,7 @@ namespace Valvito.User
                         int i = index + 1;
                         while (index < currentCheckedList.Items.Count)
                         {
-                            if (currentCheckedList.GetItemCheckState(i) == CheckState.Unchecked)
+                            if (currentCheckedList.GetItemCheckState(i) == CheckState.Checked)
                             {
                                 e.NewValue = CheckState.Checked;
                                 return;

@@ -67,13 +67,14 @@ namespace Valvito.CommonLogic.BusinessObjects.Probability
                     pair.Count += 1;
                     this.experimentsCount++;
                     this.valueSumm += result;
+                    this.PairsArray = pairs.ToArray();
                     return;
                 }
             }
-            // A new value is added as a new pair, but the running sum and count are not updated,
-            // so the expectancy leaves it out until the totals are rebuilt.
             Pair newPair = new Pair(result);
             pairs.Add(newPair);
+            this.experimentsCount++;
+            this.valueSumm += result;
             this.PairsArray = pairs.ToArray();
         }
 
