@@ -1,10 +1,14 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Valvito.CommonLogic;
 using Valvito.CommonLogic.BusinessObjects;
 using Valvito.User;
+using Valvito.User.Keepers;
 using Xunit;
 
 namespace Valvito.Tests
@@ -112,6 +116,51 @@ namespace Valvito.Tests
             Assert.Equal(2000, saved.PDCost.Expectancy);
             Assert.Contains(saved.Time, pair => pair.Value == 30 && pair.Count == 1);
             File.Delete(copy);
+        }
+    
+        [Fact]
+        public void SteppingLogsEachTaskOfEachPlanOnceFromThePreconditionsAndStartsAgain()
+        {
+            BasicK.flagALG = null;
+            using (FormDriver user = new FormDriver())
+            {
+                user.Choose(1, 3, "BackwardSearch");
+                ToolStripMenuItem start = user.Get<ToolStripMenuItem>("menuItemStart");
+
+                user.Click("MenuItemStepping_Click");
+                Assert.False(start.Enabled);
+                List<Plan> plans = user.Get<List<Plan>>("formListPlan");
+                Assert.Equal(2, plans.Count);
+                int steps = plans.Sum(plan => plan.Tasks.Count);
+                for (int i = 1; i < steps; i++)
+                    user.Click("MenuItemStepping_Click");
+
+                string[] entries = user.LogText.Split(new[] { "Текущее состояние\n" }, StringSplitOptions.None).Skip(1).ToArray();
+                Assert.Equal(plans.SelectMany(plan => plan.Tasks).Select(task => task.Title),
+                    entries.Select(entry => Regex.Match(entry, "После выполнения задачи (.*)").Groups[1].Value));
+                string initial = "1: Техническое задание утверждено\nПосле";
+                Assert.StartsWith(initial, entries[0]);
+                Assert.StartsWith(initial, entries[plans[0].Tasks.Count]);
+
+                user.Click("MenuItemStepping_Click");
+                Assert.True(start.Enabled);
+                user.Click("MenuItemStepping_Click");
+                Assert.Single(Regex.Matches(user.LogText, "После выполнения задачи"));
+            }
+        }
+
+        [Fact]
+        public void HeurSearchThatCantReachTheGoalSaysSoInTheLog()
+        {
+            using (FormDriver user = new FormDriver())
+            {
+                user.Choose(1, 3, "HeurSearch");
+                user.Get<CheckedListBox>("checkedListBoxCompConstraints").SetItemChecked(2, false);
+                user.Click("menuItemStart_Click");
+
+                Assert.Empty(user.Plans.Items);
+                Assert.StartsWith("При заданных условиях целей достичь невозможно", user.LogText);
+            }
         }
     }
 }

@@ -425,17 +425,18 @@ namespace Valvito.User
                 if (CheckInput())
                 {
                     InitAll();
-                    // Start is disabled while a stepping session is running. It is enabled again
-                    // once the last task of a plan has been analysed.
-                    menuItemStart.Enabled = false;
                     double costLimit = double.Parse(numCostConst.Value.ToString());
-                    // Stepping always uses BasicK, whatever is chosen in the combo, and the
-                    // previous static flagALG applies.
+                    // Stepping always uses BasicK, with the strategy chosen in the combo as
+                    // СТАРТ! sets it.
                     formKeeper = new BasicK(currentBase);
+                    BasicK.flagALG = selectALGcombo.SelectedItem.ToString();
                     List<Task> filteredTasks = formKeeper.FilterByCompetences(activeCompetences, currentBase.AvailableTasks);
                     formListPlan = formKeeper.Search(filteredTasks, activePreConditions, activePostConditions);
                     if (StepForwardResultsExist(formListPlan))
                     {
+                        // Start is disabled while a stepping session is running. It is enabled
+                        // again once the last task of a plan has been analysed.
+                        menuItemStart.Enabled = false;
                         formKeeper.Analyzer(formListPlan[planCounter], taskCounter);
                         taskCounter++;
                     }
@@ -444,7 +445,8 @@ namespace Valvito.User
             else
             {
                 // Each click analyses one task. After the last task of a plan, the next click
-                // moves to the next plan and analyses its task 0.
+                // moves to the next plan and analyses its task 0, from the chosen preconditions.
+                // After the last plan, it ends the session, and the click after it searches anew.
                 if (taskCounter < formListPlan[planCounter].Tasks.Count)
                 {
                     formKeeper.Analyzer(formListPlan[planCounter], taskCounter);
@@ -456,7 +458,14 @@ namespace Valvito.User
                     {
                         planCounter++;
                         taskCounter = 0;
+                        Log.currentState = activePreConditions;
                         formKeeper.Analyzer(formListPlan[planCounter], taskCounter);
+                        taskCounter++;
+                    }
+                    else
+                    {
+                        planCounter = 0;
+                        taskCounter = 0;
                     }
                     menuItemStart.Enabled = true;
                 }

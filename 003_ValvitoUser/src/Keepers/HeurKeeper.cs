@@ -40,7 +40,8 @@ namespace Valvito.User.Keepers
                 task.Evaluate(goalState);
             }
             Plan result = HeurSearch(initConditions, goalConditions, tasks, new Plan());
-            res.Add(result);
+            if (result != null)
+                res.Add(result);
             return res;
         }
 
