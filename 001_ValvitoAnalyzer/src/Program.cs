@@ -190,6 +190,7 @@ namespace Valvito.Analyzer
             // The static flag is set before searching so that BasicK records its measured value,
             // read back through BasicK.firstResult after the run.
             BasicK.measureValue = true;
+            QueryPerformanceCounter(out BasicK.beginTickFirst);
             List<Plan> planList = new List<Plan>();
 
             // Timing uses DateTime.Now, so the stored figure is the wall-clock average of 100
