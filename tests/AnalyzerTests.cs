@@ -1,4 +1,9 @@
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using Valvito.CommonLogic;
+using Valvito.CommonLogic.BusinessObjects;
 using Valvito.Analyzer;
 using Valvito.User.Keepers;
 using Xunit;
@@ -18,5 +23,22 @@ namespace Valvito.Tests
 
             Assert.InRange(BasicK.firstResult, double.Epsilon, whole.Elapsed.TotalSeconds);
         }
+
+        [Fact]
+        public void DijkstraTimingLeavesTheGoalForTheNextSearch()
+        {
+            Program analyzer = new Program();
+            analyzer.TimeCalculationHeur(false);
+
+            List<Condition> goals = Field<List<Condition>>(analyzer, "activePostConditions");
+            List<Plan> plans = new KeeperDijkstra(Field<Base>(analyzer, "currentBase"))
+                .Search(Field<Base>(analyzer, "currentBase").AvailableTasks, Field<List<Condition>>(analyzer, "activePreConditions"), goals);
+
+            Assert.Equal(new[] { 3 }, goals.Select(c => c.ID));
+            Assert.NotEmpty(plans);
+        }
+
+        private static T Field<T>(Program analyzer, string name) =>
+            (T)typeof(Program).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(analyzer);
     }
 }

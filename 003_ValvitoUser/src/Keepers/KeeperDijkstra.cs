@@ -32,7 +32,7 @@ namespace Valvito.User.Keepers
         {
             // The search starts at the goal conditions with zero weight and walks towards the
             // initial conditions.
-            State currentState = new State(goalConditions, 0.0, null,null);
+            State currentState = new State(new List<Condition>(goalConditions), 0.0, null,null);
             List<Condition> completedConditions=new List<Condition>();
             List<Task> completedTasks=new List<Task>();
 
