@@ -43,23 +43,51 @@ namespace Valvito.Tests
         /// Clicks a task of the tasks list. An expert's dialog it opens gets the given answer, Cancel
         /// by default; returns whether a dialog opened.
         /// </summary>
-        public bool ClickTask(int index, DialogResult answer = DialogResult.Cancel, decimal cost = 0, decimal time = 0)
+        public bool ClickTask(int index, DialogResult answer = DialogResult.Cancel, decimal cost = 0, decimal time = 0) =>
+            Answering(() =>
+            {
+                ExpertForm dialog = Application.OpenForms.OfType<ExpertForm>().FirstOrDefault();
+                if (dialog != null)
+                    Answer(dialog, answer, cost, time);
+                return dialog != null;
+            }, () =>
+            {
+                Tasks.SelectedIndex = index;
+                Tasks.SetItemChecked(index, !Tasks.GetItemChecked(index));
+            });
+
+        /// <summary>
+        /// Opens a base through Файл → Открыть, typing its path into the file dialog that Mono's
+        /// Windows Forms shows.
+        /// </summary>
+        public void Open(string path) =>
+            Answering(() =>
+            {
+                OpenFileDialog dialog = Get<OpenFileDialog>("opnFileDialog");
+                Button open = (Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog);
+                if (!open.Visible)
+                    return false;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
+                open.PerformClick();
+                return true;
+            }, () => Click("OpnFileMenuItem_Click"));
+
+        /// <summary>Runs the action while a timer tries to answer the dialog it shows; returns whether one was answered.</summary>
+        private static bool Answering(Func<bool> answer, Action action)
         {
             bool shown = false;
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    ExpertForm dialog = Application.OpenForms.OfType<ExpertForm>().FirstOrDefault();
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    shown = true;
-                    Answer(dialog, answer, cost, time);
+                    if (!shown && answer())
+                    {
+                        timer.Stop();
+                        shown = true;
+                    }
                 };
                 timer.Start();
-                Tasks.SelectedIndex = index;
-                Tasks.SetItemChecked(index, !Tasks.GetItemChecked(index));
+                action();
             }
             return shown;
         }

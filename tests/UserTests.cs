@@ -98,13 +98,17 @@ namespace Valvito.Tests
         }
 
         [Fact]
-        public void ExitSavesTheRecordedValuesToTheOpenBase()
+        public void OpenListsTheChosenBaseAndExitSavesTheRecordedValuesToIt()
         {
-            string copy = Path.GetTempFileName();
-            File.Copy(StandardBase, copy, true);
+            byte[] standard = File.ReadAllBytes(StandardBase);
+            string copy = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(copy, File.ReadAllText(StandardBase).Replace("Техническое задание утверждено", "ТЗ подписано"));
             using (FormDriver user = new FormDriver())
             {
-                typeof(FormUser).GetField("currentPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(user.Form, copy);
+                user.Open(copy);
+                Assert.Equal("1: ТЗ подписано", user.Get<CheckedListBox>("listBoxPred").Items[0].ToString());
+                user.Get<NumericUpDown>("numCostConst").Value = 10000;
+                user.Get<NumericUpDown>("numTimeConst").Value = 10000;
                 user.Choose(1, 3, "BackwardSearch");
                 user.Click("menuItemStart_Click");
                 user.Plans.SelectedIndex = 0;
@@ -116,6 +120,9 @@ namespace Valvito.Tests
             Assert.Equal(2000, saved.PDCost.Expectancy);
             Assert.Contains(saved.Time, pair => pair.Value == 30 && pair.Count == 1);
             File.Delete(copy);
+            byte[] after = File.ReadAllBytes(StandardBase);
+            File.WriteAllBytes(StandardBase, standard);
+            Assert.Equal(standard, after);
         }
     
         [Fact]

@@ -150,8 +150,10 @@ namespace Valvito.User
                 {
                     // A null stream means the file could not be opened, and the current base is
                     // kept.
-                    if ((opnFileDialog.OpenFile()) != null)
+                    Stream opened = opnFileDialog.OpenFile();
+                    if (opened != null)
                     {
+                        opened.Close();
                         currentPath = opnFileDialog.FileName;
                         currentBase = LoadBase(currentPath);
                         // The lists are cleared only after the new base has loaded. A failed load
