@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Valvito.CommonLogic;
 using Valvito.CommonLogic.BusinessObjects;
@@ -16,7 +15,7 @@ namespace Valvito.Tests
         [InlineData(1600, 1, 1225)]
         public void ARecordedCostIsCountedInTheTasksCostAndExpectancy(double recorded, int count, double expectancy)
         {
-            Task task = DataMapper.LoadBaseFromXml(Path.Combine("..", "..", "..", "Knowledge", "SimpleBase_simp.xml")).GetTaskById(1);
+            Task task = DataMapper.LoadBaseFromXml(UserTests.StandardBase).GetTaskById(1);
             Assert.Equal(1100, task.PDCost.Expectancy);
 
             task.AddNewCost(recorded);

@@ -15,7 +15,7 @@ namespace Valvito.Tests
 {
     public class UserTests
     {
-        private static readonly string StandardBase = Path.Combine("..", "..", "..", "Knowledge", "SimpleBase_simp.xml");
+        internal static readonly string StandardBase = Path.Combine("..", "..", "..", "Knowledge", "SimpleBase_simp.xml");
 
         [Fact]
         public void StartListsTheStandardBasesConditionsAndCompetences()
