@@ -81,6 +81,7 @@ namespace Valvito.CommonLogic
             }
 
 			this.conditionAccessibility = 0;
+			ProducingTasks.Clear();
 
 
 
@@ -90,8 +91,6 @@ namespace Valvito.CommonLogic
 				// as a match, whatever instance it is.
 				if (task.PostConditions.Contains(this))
 				{
-					// Evaluate resets the count but not this list, so calling it twice adds every
-					// producing task again.
 					ProducingTasks.Add(task);
                     this.conditionAccessibility += 1;
 				}
@@ -149,9 +148,10 @@ namespace Valvito.CommonLogic
         {
             if (task.PostConditions.Contains(this))
             {
-                // Drops one producer from this copy's count only; the count read through
-                // Accessibility lives on the base instance.
-                conditionAccessibility -= 1;
+                // Drops one producer from the count read through Accessibility, which lives on
+                // the base instance; reading it first finds that instance.
+                double accessibility = Accessibility;
+                cloneFromBase.conditionAccessibility = accessibility - 1;
             }
             
         }

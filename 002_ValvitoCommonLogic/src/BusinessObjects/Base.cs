@@ -130,7 +130,7 @@ namespace Valvito.CommonLogic.BusinessObjects
         /// <returns>Состояние, если таковое существует, или null, в противном случае</returns>
         public Condition GetConditionById(int id)
         {
-            foreach (Condition condition in CurrBase.AvailableConditions)
+            foreach (Condition condition in AvailableConditions)
             {
                 if (condition.ID == id) return condition;
             }

@@ -124,7 +124,14 @@ namespace Valvito.CommonLogic.BusinessObjects
             {
                 if (postCond == null)
                 {
-                    postCond = finishConditions.ToList();
+                    if (finishConditions != null)
+                    {
+                        postCond = finishConditions.ToList();
+                    }
+                    else
+                    {
+                        postCond = new List<Condition>();
+                    }
                 }
                 return postCond;
             }

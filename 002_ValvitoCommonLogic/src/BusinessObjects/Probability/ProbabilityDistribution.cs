@@ -31,12 +31,14 @@ namespace Valvito.CommonLogic.BusinessObjects.Probability
             for (int i = 0; i < pairs.Length; i++)
             {
                 this.pairs.Add(pairs[i]);
+                valueSumm += pairs[i].Count*pairs[i].Value;
+                experimentsCount += pairs[i].Count;
             }
         }
 
         /// <summary>
-        /// The sum and count are built from the pairs only on the first read, while the count is
-        /// still zero; after that AddResult keeps them current.
+        /// The sum and count are built from the pairs when the distribution is made, and rebuilt on
+        /// a read only while the count is still zero; AddResult keeps them current.
         /// </summary>
         public double Expectancy
         {

@@ -99,7 +99,7 @@ namespace Valvito.CommonLogic.Business_Objects.Graph
             string str = string.Empty;
             for (int i = 0; i < heap.Count; i++)
             {
-                str = str + ((int)heap[i]).ToString() + " ";
+                str = str + heap[i].ToString() + " ";
             }
             return str;
         }       
