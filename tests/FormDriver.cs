@@ -36,7 +36,7 @@ namespace Valvito.Tests
             Get<ComboBox>("selectALGcombo").SelectedItem = strategy;
         }
 
-        private static void Check(CheckedListBox list, int id) =>
+        public static void Check(CheckedListBox list, int id) =>
             list.SetItemChecked(list.Items.Cast<Condition>().ToList().FindIndex(c => c.ID == id), true);
 
         /// <summary>

@@ -95,6 +95,7 @@ namespace Valvito.User
                 // run starts from the UI selections of that moment.
                 InitAll();
                 double costLimit = double.Parse(numCostConst.Value.ToString());
+                double timeLimit = double.Parse(numTimeConst.Value.ToString());
                 IKeeper keeper;
                 // SelectedItem is never null here because CheckInput requires a selection.
                 switch (selectALGcombo.SelectedItem.ToString())
@@ -116,6 +117,8 @@ namespace Valvito.User
                 // then works only on that subset.
                 List<Task> filteredTasks = keeper.FilterByCompetences(activeCompetences, currentBase.AvailableTasks);
                 List<Plan> stepForwardResult = keeper.Search(filteredTasks, activePreConditions, activePostConditions);
+                // Plans over the cost or time limit are left out.
+                stepForwardResult.RemoveAll(plan => plan.Cost > costLimit || plan.ExpectancyTime > timeLimit);
                 if (StepForwardResultsExist(stepForwardResult))
                 {
                     foreach (Plan plan in stepForwardResult)
@@ -167,6 +170,10 @@ namespace Valvito.User
                             listBoxPred.Items.Add(currentCondition);
                             listBoxPost.Items.Add(currentCondition);
                         }
+                        foreach (Competence currentCompetence in currentBase.AvailableCompetences)
+                        {
+                            checkedListBoxCompConstraints.Items.Add(currentCompetence);
+                        }
                     }
                 }
                 catch (Exception NQ)
@@ -203,7 +210,8 @@ namespace Valvito.User
             // Zero limits make CheckInput fail until the user sets new values.
             numCostConst.Value = 0;
             numTimeConst.Value = 0;
-            checkedListBoxCompConstraints.SelectedItems.Clear();
+            checkedListBoxCompConstraints.Items.Clear();
+            activeResults.Clear();
         }
 
         private void deletePlan(Task task)
@@ -372,9 +380,8 @@ namespace Valvito.User
         {
             if (needBeSaved)
             {
-                // Saving on closing uses the default path, not currentPath. Exit has already saved
-                // to currentPath and cleared the flag.
-                SaveBase(Resources.DefaultBasePath);
+                // Saves to the open file, as Exit does. After Exit the flag is already cleared.
+                SaveBase(currentPath);
             }
         }
 
@@ -399,6 +406,7 @@ namespace Valvito.User
             activePostConditions.Clear();
             activePreConditions.Clear();
             activeCompetences.Clear();
+            activeResults.Clear();
             listBoxPlans.Items.Clear();
             rTextBoxProjLog.Clear();
             foreach (Condition condition in listBoxPred.CheckedItems)
@@ -428,12 +436,14 @@ namespace Valvito.User
                 {
                     InitAll();
                     double costLimit = double.Parse(numCostConst.Value.ToString());
+                    double timeLimit = double.Parse(numTimeConst.Value.ToString());
                     // Stepping always uses BasicK, with the strategy chosen in the combo as
                     // СТАРТ! sets it.
                     formKeeper = new BasicK(currentBase);
                     BasicK.flagALG = selectALGcombo.SelectedItem.ToString();
                     List<Task> filteredTasks = formKeeper.FilterByCompetences(activeCompetences, currentBase.AvailableTasks);
                     formListPlan = formKeeper.Search(filteredTasks, activePreConditions, activePostConditions);
+                    formListPlan.RemoveAll(plan => plan.Cost > costLimit || plan.ExpectancyTime > timeLimit);
                     if (StepForwardResultsExist(formListPlan))
                     {
                         // Start is disabled while a stepping session is running. It is enabled

@@ -83,6 +83,8 @@ namespace Valvito.User.Keepers
             }
             if (flagALG == "BreadthFirstSearch")
             {
+                QWasZero = false;
+                SpecFlag = true;
                 // Breadth-first runs only when the smallest initial ID is below the smallest goal
                 // ID. Otherwise it returns an empty list.
                 if (Min(initialState) < Min(goalState))
@@ -121,6 +123,7 @@ namespace Valvito.User.Keepers
                 List<Valvito.CommonLogic.Condition> notInitTasksPP = new List<Valvito.CommonLogic.Condition>();
                 List<Valvito.CommonLogic.BusinessObjects.Task> tasksCopy = new List<Valvito.CommonLogic.BusinessObjects.Task>();
                 tasksCopy.AddRange(tasks);
+                this.zeroPreCondTasks.Clear();
 
                 // With no initial conditions, the post-conditions of the tasks that need nothing
                 // become the starting state. Those tasks are appended to every plan backward
@@ -132,8 +135,8 @@ namespace Valvito.User.Keepers
                     {
                         if (t.PreConditions.Count == 0)
                         {
-                            // This adds to the field, not the local list of the same name. Entries
-                            // stay there across calls on the same instance.
+                            // This adds to the field, not the local list of the same name. The
+                            // field is cleared at the start of each backward search.
                             this.zeroPreCondTasks.Add(t);
                             notInitTasksPP.AddRange(t.PostConditions);
                         }
@@ -352,9 +355,8 @@ namespace Valvito.User.Keepers
         {
             List<Valvito.CommonLogic.BusinessObjects.Task> available = new List<Valvito.CommonLogic.BusinessObjects.Task>();
             available.AddRange(otherTasks);
-            // IsUsedSmallPre is an instance field and recursive calls reset it. After a child call
-            // returns, the value seen here reflects the deepest call rather than this loop.
-            IsUsedSmallPre = false;
+            // Local to this call, so the recursive calls below cannot reset it.
+            bool IsUsedSmallPre = false;
             foreach (Valvito.CommonLogic.BusinessObjects.Task task in otherTasks)
             {
                 if (TaskCanBeStarted(smallPre, task))
@@ -440,7 +442,8 @@ namespace Valvito.User.Keepers
                         List<Valvito.CommonLogic.Condition> addedCond = new List<Valvito.CommonLogic.Condition>();
                         addedCond.AddRange(task.PostConditions);
                         available.Remove(task);
-                        if (!Contains(goalState, addedCond))
+                        // The goal is tested as in the loop above.
+                        if (!Contains(goalState, goalState.Count == 1 ? addedCond : currentCond))
                         {
                             List<Valvito.CommonLogic.BusinessObjects.Task> planToRec = new List<Valvito.CommonLogic.BusinessObjects.Task>();
                             planToRec.AddRange(plan);
@@ -559,7 +562,7 @@ namespace Valvito.User.Keepers
                     List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, SpecCond);
                     queue.Add(new Valvito.CommonLogic.BusinessObjects.SearchStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks));
                     SpecCond.Clear();
-                    // SpecFlag stays false for the life of the instance. After this, an empty
+                    // SpecFlag stays false for the rest of this search. After this, an empty
                     // queue no longer starts another phase.
                     SpecFlag = false;
                 }

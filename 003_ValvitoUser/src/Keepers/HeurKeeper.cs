@@ -90,9 +90,9 @@ namespace Valvito.User.Keepers
                     return result;
                 }
                 List<Task> bufTasks = new List<Task>();
-                // Recursion restarts from the full task list given to Search, minus the chosen
-                // task, not from the narrowed list.
-                bufTasks.AddRange(this.availableTasks);
+                // Recursion goes on from this level's candidates minus the chosen task, so a task
+                // chosen above does not come back.
+                bufTasks.AddRange(availableTasks);
 
                 bufTasks.Remove(buf);
                     Plan temp = HeurSearch(initials, curGoals, bufTasks, result);

@@ -45,12 +45,12 @@ namespace Valvito.User.Keepers
             List<Plan> res = new List<Plan>();
             Plan tempRes=new Plan();
             State finalState=new State(null, 0.0, null, null);
-            // Drains the shared queue; only states whose conditions cover all initial conditions
+            // Drains the shared queue; only states that need nothing beyond the initial conditions
             // become plans.
             while(q.Count>0)
             {
                 finalState=q.Dequeue();
-                if(Condition.Subtraction(initConditions,finalState.Conditions).Count==0)
+                if(Condition.Subtraction(finalState.Conditions,initConditions).Count==0)
                 {
                     tempRes = finalState.getTasks();
                     // Tasks were collected goal-first, so reversing gives execution order.
@@ -76,26 +76,23 @@ namespace Valvito.User.Keepers
                    {
                            List<Condition> buf1= new List<Condition>();               
                            buf1.AddRange(currentState.Conditions);
-                           // Removes the conditions this task produces from the current state
-                           // itself, not from the copy in buf1, so later tasks in the loop see the
-                           // reduced set.
+                           // Removes the conditions this task produces from the copy in buf1, so
+                           // later tasks in the loop still see the whole current state.
                            foreach (Condition conditiontoRemove in task.PostConditions)                       
                            {  
                                if (buf1.Contains(conditiontoRemove))                            
-                                   currentState.Conditions.Remove(conditiontoRemove);                          
+                                   buf1.Remove(conditiontoRemove);                          
                            }
 
 
-                           if (Condition.Subtraction(task.PreConditions, completedConditions).Count > 0)
+                           if (task.PreConditions.Count == 0 || Condition.Subtraction(task.PreConditions, completedConditions).Count > 0)
                            {
                                // New state needs the remaining conditions plus this task's
                                // preconditions; its weight grows by the task's coefficient at 1.5.
-                               State temp = new State(Condition.Summation(currentState.Conditions, task.PreConditions), currentState.Weight + task.Coeff(1.5), currentState, Task.Summation(currentState.Tasks, task));
+                               State temp = new State(Condition.Summation(buf1, task.PreConditions), currentState.Weight + task.Coeff(1.5), currentState, Task.Summation(currentState.Tasks, task));
                                // Shared across the whole recursion, so each task is used at most
                                // once per Search call.
                                completedTasks.Add(task);
-                               if (currentState.Tasks!=null)
-                                    currentState.Tasks.Add(task);
                                visitedStates.Add(temp);
 
                                // Stops this branch once everything still required is among the
