@@ -25,6 +25,16 @@ namespace Valvito.Tests
         }
 
         [Fact]
+        public void EveryExportedTimingIsAMeasuredOne()
+        {
+            Program analyzer = new Program();
+            BasicK.flagALG = "DepthFirstSearch";
+
+            Assert.DoesNotContain(0.0, analyzer.TimeCalculation().Cast<double>());
+            Assert.DoesNotContain(0.0, analyzer.TimeCalculationHeur(true).Cast<double>());
+        }
+
+        [Fact]
         public void DijkstraTimingLeavesTheGoalForTheNextSearch()
         {
             Program analyzer = new Program();

@@ -183,9 +183,9 @@ namespace Valvito.Analyzer
         public double[,] TimeCalculation()
         {
             IKeeper keeper = new BasicK(currentBase);
-            // Only row 0 is filled because the outer loop runs once; the remaining 49 rows stay 0
-            // and are still exported and counted by the sheet formulas.
-            double[,] allTime = new double[50, 1];
+            // One row for each pass of the outer loop, which runs once, so the sheet formulas
+            // count only measured values.
+            double[,] allTime = new double[1, 1];
             double[,] allFirst = new double[50, 1];
             // The static flag is set before searching so that BasicK records its measured value,
             // read back through BasicK.firstResult after the run.
@@ -235,9 +235,8 @@ namespace Valvito.Analyzer
             List<Plan> planList = new List<Plan>();
 
             long t, Frequency;
-            // The allocation is sized for a million rows, but only row 0 receives a value;
-            // exporting it writes a column of that length.
-            double[,] allTime = new double[1000001, 1];
+            // One row for each pass of the outer loop, which runs once.
+            double[,] allTime = new double[1, 1];
             double[,] allFirst = new double[1000000, 1];
             BasicK.measureValue = true;
             // Both counter reads go through QueryPerformanceCounter, and neither value is used;
