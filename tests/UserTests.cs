@@ -267,6 +267,20 @@ namespace Valvito.Tests
         }
 
         [Fact]
+        public void SteppingThatFindsNoPlanLeavesStartOn()
+        {
+            using (FormDriver user = new FormDriver())
+            {
+                user.Choose(1, 3, "BackwardSearch");
+                user.Get<CheckedListBox>("checkedListBoxCompConstraints").SetItemChecked(2, false);
+                user.Click("MenuItemStepping_Click");
+
+                Assert.StartsWith("При заданных условиях целей достичь невозможно", user.LogText);
+                Assert.True(user.Get<ToolStripMenuItem>("menuItemStart").Enabled);
+            }
+        }
+
+        [Fact]
         public void HeurSearchThatCantReachTheGoalSaysSoInTheLog()
         {
             using (FormDriver user = new FormDriver())
