@@ -650,7 +650,6 @@ namespace Valvito.User.Keepers
         #endregion
 
         #region Обратный поиск
-        bool IsUsedSmallPre = false;
         bool IsUsedSmallPost = false;
         private List<Valvito.CommonLogic.BusinessObjects.Task> zeroPreCondTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
         
