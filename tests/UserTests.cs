@@ -266,31 +266,20 @@ namespace Valvito.Tests
             }
         }
 
-        [Fact]
-        public void SteppingThatFindsNoPlanLeavesStartOn()
+        [Theory]
+        [InlineData("HeurSearch", "menuItemStart_Click")]
+        [InlineData("BackwardSearch", "MenuItemStepping_Click")]
+        public void ASearchThatCantReachTheGoalSaysSoInTheLogAndLeavesStartOn(string strategy, string handler)
         {
             using (FormDriver user = new FormDriver())
             {
-                user.Choose(1, 3, "BackwardSearch");
+                user.Choose(1, 3, strategy);
                 user.Get<CheckedListBox>("checkedListBoxCompConstraints").SetItemChecked(2, false);
-                user.Click("MenuItemStepping_Click");
-
-                Assert.StartsWith("При заданных условиях целей достичь невозможно", user.LogText);
-                Assert.True(user.Get<ToolStripMenuItem>("menuItemStart").Enabled);
-            }
-        }
-
-        [Fact]
-        public void HeurSearchThatCantReachTheGoalSaysSoInTheLog()
-        {
-            using (FormDriver user = new FormDriver())
-            {
-                user.Choose(1, 3, "HeurSearch");
-                user.Get<CheckedListBox>("checkedListBoxCompConstraints").SetItemChecked(2, false);
-                user.Click("menuItemStart_Click");
+                user.Click(handler);
 
                 Assert.Empty(user.Plans.Items);
                 Assert.StartsWith("При заданных условиях целей достичь невозможно", user.LogText);
+                Assert.True(user.Get<ToolStripMenuItem>("menuItemStart").Enabled);
             }
         }
     }
