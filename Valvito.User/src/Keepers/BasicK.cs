@@ -9,11 +9,11 @@ using Valvito.CommonLogic;
 namespace Valvito.User.Keepers
 {
     //Класс, реализующий фукнции поиска алгоритмов, основанных на полном просмотре. К таким алгоритмам относятся поиск в глубину, в ширину и обратный поиск.
-    public class BasicK : Keepers.AbstractKeeper
+    public class BasicK : AbstractKeeper
     {
         public static string flagALG;
         
-        public BasicK(Valvito.CommonLogic.BusinessObjects.Base currentBase):base(currentBase)
+        public BasicK(Base currentBase):base(currentBase)
         {
             avaiableBudget = 9999999;
         }
@@ -23,7 +23,7 @@ namespace Valvito.User.Keepers
         /// returns an empty list. The search routines prune and edit the caller's tasks list in
         /// place.
         /// </summary>
-        public override List<Valvito.CommonLogic.BusinessObjects.Plan> Search(List<Valvito.CommonLogic.BusinessObjects.Task> tasks, List<Valvito.CommonLogic.Condition> initConditions, List<Valvito.CommonLogic.Condition> goalConditions)
+        public override List<Plan> Search(List<Task> tasks, List<Condition> initConditions, List<Condition> goalConditions)
         {
             
             // initialState, goalState and Log.currentState all hold the caller's list itself, not
@@ -32,10 +32,10 @@ namespace Valvito.User.Keepers
             initialState = initConditions;
             goalState = goalConditions;
             Log.currentState = initConditions;
-            List<Valvito.CommonLogic.BusinessObjects.Plan> results = new List<Valvito.CommonLogic.BusinessObjects.Plan>();
-            List<Valvito.CommonLogic.BusinessObjects.Task> zeroPreCondTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+            List<Plan> results = new List<Plan>();
+            List<Task> zeroPreCondTasks = new List<Task>();
 
-            List<Valvito.CommonLogic.BusinessObjects.Plan> plan = new List<Valvito.CommonLogic.BusinessObjects.Plan>();
+            List<Plan> plan = new List<Plan>();
 
             Globaltasks = tasks;
             if (flagALG == "DepthFirstSearch")
@@ -45,7 +45,7 @@ namespace Valvito.User.Keepers
                 // conditions.
                 if (initialState.Count != 0)
                 {
-                    foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasks)
+                    foreach (Task t in tasks)
                     {
                         if (t.PreConditions.Count == 0)
                         {
@@ -54,7 +54,7 @@ namespace Valvito.User.Keepers
                     }
                     if (zeroPreCondTasks.Count != 0)
                     {
-                        foreach (Valvito.CommonLogic.BusinessObjects.Task t in zeroPreCondTasks)
+                        foreach (Task t in zeroPreCondTasks)
                         {
                             // This removes from the list the caller passed in, so the caller sees
                             // the shorter list afterwards. The removal runs over zeroPreCondTasks,
@@ -63,7 +63,7 @@ namespace Valvito.User.Keepers
                         }
                     }
                 }
-                plan = DepthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.Task>(), tasks, initialState, results, initialState);
+                plan = DepthFirstSearch(new List<Task>(), tasks, initialState, results, initialState);
                 // A single result is returned without filtering. Only two or more results give
                 // FilterDSResult anything to compare.
                 if (plan.Count > 1)
@@ -76,7 +76,7 @@ namespace Valvito.User.Keepers
                     if (plan.Count == 0 && zeroPreCondTasks.Count != 0)
                     {
                         tasks.AddRange(zeroPreCondTasks);
-                        plan = DepthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.Task>(), tasks, initialState, results, initialState);
+                        plan = DepthFirstSearch(new List<Task>(), tasks, initialState, results, initialState);
                         FilterDSResult(plan);
                     }
                 }
@@ -91,7 +91,7 @@ namespace Valvito.User.Keepers
                 {
                     if (initialState.Count != 0)
                     {
-                        foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasks)
+                        foreach (Task t in tasks)
                         {
                             if (t.PreConditions.Count == 0)
                             {
@@ -100,13 +100,13 @@ namespace Valvito.User.Keepers
                         }
                         if (zeroPreCondTasks.Count != 0)
                         {
-                            foreach (Valvito.CommonLogic.BusinessObjects.Task t in zeroPreCondTasks)
+                            foreach (Task t in zeroPreCondTasks)
                             {
                                 tasks.Remove(t);
                             }
                         }
                     }
-                    plan = BreadthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>(), tasks, initialState, results, new List<Valvito.CommonLogic.BusinessObjects.Task>());
+                    plan = BreadthFirstSearch(new List<SearchStruct>(), tasks, initialState, results, new List<Task>());
                     if (plan.Count == 0 && zeroPreCondTasks.Count != 0)
                     {
                         tasks.AddRange(zeroPreCondTasks);
@@ -114,14 +114,14 @@ namespace Valvito.User.Keepers
                         // zero-precondition tasks can open a chain. Clearing also empties the
                         // caller's initConditions list.
                         initialState.Clear();
-                        plan = BreadthFirstSearch(new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>(), tasks, initialState, results, new List<Valvito.CommonLogic.BusinessObjects.Task>());
+                        plan = BreadthFirstSearch(new List<SearchStruct>(), tasks, initialState, results, new List<Task>());
                     }
                 }
             }
             if (flagALG == "BackwardSearch")
             {
-                List<Valvito.CommonLogic.Condition> notInitTasksPP = new List<Valvito.CommonLogic.Condition>();
-                List<Valvito.CommonLogic.BusinessObjects.Task> tasksCopy = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                List<Condition> notInitTasksPP = new List<Condition>();
+                List<Task> tasksCopy = new List<Task>();
                 tasksCopy.AddRange(tasks);
                 this.zeroPreCondTasks.Clear();
 
@@ -131,7 +131,7 @@ namespace Valvito.User.Keepers
                 // returned.
                 if (initConditions.Count == 0)
                 {
-                    foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasks)
+                    foreach (Task t in tasks)
                     {
                         if (t.PreConditions.Count == 0)
                         {
@@ -155,8 +155,8 @@ namespace Valvito.User.Keepers
                     // The loop keeps the condition with the smallest ID, and the last one wins
                     // among equal IDs. Any task needing a condition with an ID below it is dropped
                     // from the search.
-                    Valvito.CommonLogic.Condition max = initConditions[0];
-                    foreach (Valvito.CommonLogic.Condition cond in initConditions)
+                    Condition max = initConditions[0];
+                    foreach (Condition cond in initConditions)
                     {
                         if (cond.ID <= max.ID)
                         {
@@ -165,7 +165,7 @@ namespace Valvito.User.Keepers
                     }
                     // Enumerates tasksCopy so that tasks can be removed while iterating. Removing
                     // from the list being enumerated would throw InvalidOperationException.
-                    foreach (Valvito.CommonLogic.BusinessObjects.Task t in tasksCopy)
+                    foreach (Task t in tasksCopy)
                     {
                         if (t.PreConditions.Count == 0)
                         {
@@ -173,7 +173,7 @@ namespace Valvito.User.Keepers
                         }
                         else
                         {
-                            foreach (Valvito.CommonLogic.Condition cond in t.PreConditions)
+                            foreach (Condition cond in t.PreConditions)
                             {
                                 if (cond.ID < max.ID)
                                 {
@@ -188,7 +188,7 @@ namespace Valvito.User.Keepers
                 // The goal is passed both as the full condition set and as the initial frontier
                 // (smallPost), so the first level looks for tasks that produce every goal
                 // condition.
-                plan = BackwardSearch(goalConditions, tasks, new List<Valvito.CommonLogic.BusinessObjects.BSStruct>(), results, new List<Valvito.CommonLogic.BusinessObjects.Task>(), goalConditions);
+                plan = BackwardSearch(goalConditions, tasks, new List<BSStruct>(), results, new List<Task>(), goalConditions);
             }
             return plan;
         }
@@ -199,7 +199,7 @@ namespace Valvito.User.Keepers
         /// True when a plan's title is shorter than maxLength. It has the shape of a predicate for
         /// List.RemoveAll.
         /// </summary>
-        private static bool RemCond(Valvito.CommonLogic.BusinessObjects.Plan pl)
+        private static bool RemCond(Plan pl)
         {
             if (pl.Title.Length < maxLength)
                 return true;
@@ -210,12 +210,12 @@ namespace Valvito.User.Keepers
         /// Returns the smallest condition ID, or 0 for an empty list. Callers compare these values,
         /// so an empty initial state counts as ID 0.
         /// </summary>
-        private int Min(List<Valvito.CommonLogic.Condition> conds)
+        private int Min(List<Condition> conds)
         {
             if (conds.Count != 0)
             {
-                Valvito.CommonLogic.Condition minCond = conds[0];
-                foreach (Valvito.CommonLogic.Condition cond in conds)
+                Condition minCond = conds[0];
+                foreach (Condition cond in conds)
                 {
                     if (cond.ID <= minCond.ID)
                     {
@@ -232,12 +232,12 @@ namespace Valvito.User.Keepers
         /// other plan whose title contains that title, or contains that title without its first
         /// three or last three characters. The list is edited in place.
         /// </summary>
-        private void FilterDSResult(List<Valvito.CommonLogic.BusinessObjects.Plan> result)
+        private void FilterDSResult(List<Plan> result)
         {
             if (result.Count > 1)
             {
-                Valvito.CommonLogic.BusinessObjects.Plan minLength = result[0];
-                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in result)
+                Plan minLength = result[0];
+                foreach (Plan planA in result)
                 {
                     if (planA.Title.Length <= minLength.Title.Length)
                     {
@@ -246,14 +246,14 @@ namespace Valvito.User.Keepers
                 }
                 // bestRes is rebuilt from the kept plan's tasks. Its title is then used as the
                 // search text.
-                Valvito.CommonLogic.BusinessObjects.Plan bestRes = new Valvito.CommonLogic.BusinessObjects.Plan(minLength.Tasks);
-                List<Valvito.CommonLogic.BusinessObjects.Plan> reserveResult = new List<Valvito.CommonLogic.BusinessObjects.Plan>();
+                Plan bestRes = new Plan(minLength.Tasks);
+                List<Plan> reserveResult = new List<Plan>();
                 reserveResult.AddRange(result);
                 // The best plan is left out of reserveResult, so it never matches itself and
                 // always stays in result.
                 reserveResult.Remove(minLength);
 
-                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in reserveResult)
+                foreach (Plan planA in reserveResult)
                 {
                     int indexPos = planA.Title.IndexOf(bestRes.Title);
                     if (indexPos >= 0)
@@ -265,7 +265,7 @@ namespace Valvito.User.Keepers
                 // String.Remove throws ArgumentOutOfRangeException if the best title is shorter
                 // than three characters.
                 string withoutFirstTask = bestRes.Title.Remove(0, 3);
-                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in reserveResult)
+                foreach (Plan planA in reserveResult)
                 {
                     int indexPos = planA.Title.IndexOf(withoutFirstTask);
                     if (indexPos >= 0)
@@ -275,7 +275,7 @@ namespace Valvito.User.Keepers
                 }
 
                 string withoutLastTask = bestRes.Title.Remove(bestRes.Title.Length - 3, 3);
-                foreach (Valvito.CommonLogic.BusinessObjects.Plan planA in reserveResult)
+                foreach (Plan planA in reserveResult)
                 {
                     int indexPos = planA.Title.IndexOf(withoutLastTask);
                     if (indexPos >= 0)
@@ -290,9 +290,9 @@ namespace Valvito.User.Keepers
         /// Two plans count as the same when their titles are equal. Task lists that differ but give
         /// the same title are treated as duplicates.
         /// </summary>
-        private bool IsContains(List<Valvito.CommonLogic.BusinessObjects.Plan> res, Valvito.CommonLogic.BusinessObjects.Plan plan)
+        private bool IsContains(List<Plan> res, Plan plan)
         {
-            foreach (Valvito.CommonLogic.BusinessObjects.Plan elem in res)
+            foreach (Plan elem in res)
             {
                 if (elem.Title == plan.Title)
                 {
@@ -306,10 +306,10 @@ namespace Valvito.User.Keepers
         /// Sums the expected cost of each task. For example, expectancies 2.5 and 4 give 6.5. An
         /// empty list costs 0.
         /// </summary>
-        private double CountCost(List<Valvito.CommonLogic.BusinessObjects.Task> tasks)
+        private double CountCost(List<Task> tasks)
         {
             double money = 0;
-            foreach (Valvito.CommonLogic.BusinessObjects.Task task in tasks)
+            foreach (Task task in tasks)
             {
                 money += task.PDCost.Expectancy;
             }
@@ -351,19 +351,19 @@ namespace Valvito.User.Keepers
         /// can does it fall back to the full accumulated state pre. Results collect in the shared
         /// results list.
         /// </summary>
-        private List<Valvito.CommonLogic.BusinessObjects.Plan> DepthFirstSearch(List<Valvito.CommonLogic.BusinessObjects.Task> plan, List<Valvito.CommonLogic.BusinessObjects.Task> otherTasks, List<Valvito.CommonLogic.Condition> pre, List<Valvito.CommonLogic.BusinessObjects.Plan> results, List<Valvito.CommonLogic.Condition> smallPre)
+        private List<Plan> DepthFirstSearch(List<Task> plan, List<Task> otherTasks, List<Condition> pre, List<Plan> results, List<Condition> smallPre)
         {
-            List<Valvito.CommonLogic.BusinessObjects.Task> available = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+            List<Task> available = new List<Task>();
             available.AddRange(otherTasks);
             // Local to this call, so the recursive calls below cannot reset it.
             bool IsUsedSmallPre = false;
-            foreach (Valvito.CommonLogic.BusinessObjects.Task task in otherTasks)
+            foreach (Task task in otherTasks)
             {
                 if (TaskCanBeStarted(smallPre, task))
                 {
                     IsUsedSmallPre = true;
-                    List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, task.PostConditions);
-                    List<Valvito.CommonLogic.Condition> addedCond = new List<Valvito.CommonLogic.Condition>();
+                    List<Condition> currentCond = Condition.Summation(pre, task.PostConditions);
+                    List<Condition> addedCond = new List<Condition>();
                     addedCond.AddRange(task.PostConditions);
                     // available is a copy of otherTasks. A task is dropped from it before the
                     // recursive call so that deeper levels cannot reuse it or any sibling already
@@ -375,7 +375,7 @@ namespace Valvito.User.Keepers
                     {
                         if (!Contains(goalState, addedCond))
                         {
-                            List<Valvito.CommonLogic.BusinessObjects.Task> planToRec = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                            List<Task> planToRec = new List<Task>();
                             planToRec.AddRange(plan);
                             planToRec.Add(task);
                             DepthFirstSearch(planToRec, available, currentCond, results, addedCond);
@@ -383,7 +383,7 @@ namespace Valvito.User.Keepers
                         else
                         {
                             plan.Add(task);
-                            Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(plan);
+                            Plan temp = new Plan(plan);
                             // Removing from otherTasks during its own foreach is safe only because
                             // the method returns at once without stepping the enumerator again.
                             otherTasks.Remove(task);
@@ -404,7 +404,7 @@ namespace Valvito.User.Keepers
                     else
                         if (!Contains(goalState, currentCond))
                         {
-                            List<Valvito.CommonLogic.BusinessObjects.Task> planToRec = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                            List<Task> planToRec = new List<Task>();
                             planToRec.AddRange(plan);
                             planToRec.Add(task);
                             DepthFirstSearch(planToRec, available, currentCond, results, addedCond);
@@ -412,7 +412,7 @@ namespace Valvito.User.Keepers
                         else
                         {
                             plan.Add(task);
-                            Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(plan);
+                            Plan temp = new Plan(plan);
                             otherTasks.Remove(task);
                             if (!IsContains(results, temp))
                             {
@@ -433,19 +433,19 @@ namespace Valvito.User.Keepers
             // This runs only when no task could start from the newest conditions alone.
             if (!IsUsedSmallPre)
             {
-                foreach (Valvito.CommonLogic.BusinessObjects.Task task in otherTasks)
+                foreach (Task task in otherTasks)
                 {
                     if (TaskCanBeStarted(pre, task))
                     {
 
-                        List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, task.PostConditions);
-                        List<Valvito.CommonLogic.Condition> addedCond = new List<Valvito.CommonLogic.Condition>();
+                        List<Condition> currentCond = Condition.Summation(pre, task.PostConditions);
+                        List<Condition> addedCond = new List<Condition>();
                         addedCond.AddRange(task.PostConditions);
                         available.Remove(task);
                         // The goal is tested as in the loop above.
                         if (!Contains(goalState, goalState.Count == 1 ? addedCond : currentCond))
                         {
-                            List<Valvito.CommonLogic.BusinessObjects.Task> planToRec = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                            List<Task> planToRec = new List<Task>();
                             planToRec.AddRange(plan);
                             planToRec.Add(task);
                             DepthFirstSearch(planToRec, available, currentCond, results, addedCond);
@@ -453,7 +453,7 @@ namespace Valvito.User.Keepers
                         else
                         {
                             plan.Add(task);
-                            Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(plan);
+                            Plan temp = new Plan(plan);
                             otherTasks.Remove(task);
                             if (!IsContains(results, temp))
                             {
@@ -482,10 +482,10 @@ namespace Valvito.User.Keepers
         /// True only when every condition is also in taskCond. On a partial match, flagAdd is set
         /// if taskCond touches PreGoalConditions, but false is still returned.
         /// </summary>
-        private bool ContainsBFS(List<Valvito.CommonLogic.Condition> conditions, List<Valvito.CommonLogic.Condition> taskCond)
+        private bool ContainsBFS(List<Condition> conditions, List<Condition> taskCond)
         {
             int numMatches = 0;
-            foreach (Valvito.CommonLogic.Condition cond in conditions)
+            foreach (Condition cond in conditions)
             {
                 if (!taskCond.Contains(cond))
                 {
@@ -494,7 +494,7 @@ namespace Valvito.User.Keepers
             }
             if (numMatches > 0)
             {
-                foreach (Valvito.CommonLogic.Condition cond in taskCond)
+                foreach (Condition cond in taskCond)
                 {
                     if (PreGoalConditions.Contains(cond))
                     {
@@ -510,13 +510,13 @@ namespace Valvito.User.Keepers
             }
         }
 
-        List<Valvito.CommonLogic.BusinessObjects.SearchStruct> planSuspect = new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>();
+        List<SearchStruct> planSuspect = new List<SearchStruct>();
         bool flagAdd = false;
-        private List<Valvito.CommonLogic.Condition> PreGoalConditions = new List<Valvito.CommonLogic.Condition>();
-        private List<Valvito.CommonLogic.BusinessObjects.Task> Globaltasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+        private List<Condition> PreGoalConditions = new List<Condition>();
+        private List<Task> Globaltasks = new List<Task>();
 
         bool QWasZero = false;
-        List<Valvito.CommonLogic.Condition> SpecCond = new List<Valvito.CommonLogic.Condition>();
+        List<Condition> SpecCond = new List<Condition>();
         bool SpecFlag = true;
 
         /// <summary>
@@ -524,11 +524,11 @@ namespace Valvito.User.Keepers
         /// reaches, its summed cost and the tasks still unused. The first entry within budget that
         /// meets the goal ends this call.
         /// </summary>
-        private List<Valvito.CommonLogic.BusinessObjects.Plan> BreadthFirstSearch(List<Valvito.CommonLogic.BusinessObjects.SearchStruct> queue, List<Valvito.CommonLogic.BusinessObjects.Task> otherTasks, List<Valvito.CommonLogic.Condition> pre, List<Valvito.CommonLogic.BusinessObjects.Plan> results, List<Valvito.CommonLogic.BusinessObjects.Task> taskToAdd)
+        private List<Plan> BreadthFirstSearch(List<SearchStruct> queue, List<Task> otherTasks, List<Condition> pre, List<Plan> results, List<Task> taskToAdd)
         {
-            List<Valvito.CommonLogic.BusinessObjects.Task> tasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+            List<Task> tasks = new List<Task>();
             tasks.AddRange(otherTasks);
-            foreach (Valvito.CommonLogic.BusinessObjects.Task task in otherTasks)
+            foreach (Task task in otherTasks)
             {
                 if (TaskCanBeStarted(pre, task))
                 {
@@ -538,11 +538,11 @@ namespace Valvito.User.Keepers
                         if (!QWasZero)
                         {
                             tasks.Remove(task);
-                            List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, task.PostConditions);
+                            List<Condition> currentCond = Condition.Summation(pre, task.PostConditions);
                             // The task is added only while the SearchStruct is built, then
                             // removed, so every sibling entry starts from the same chain prefix.
                             taskToAdd.Add(task);
-                            queue.Add(new Valvito.CommonLogic.BusinessObjects.SearchStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks));
+                            queue.Add(new SearchStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks));
                             taskToAdd.Remove(task);
                         }
                         else
@@ -559,15 +559,15 @@ namespace Valvito.User.Keepers
             {
                 if (SpecCond.Count != 0)
                 {
-                    List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(pre, SpecCond);
-                    queue.Add(new Valvito.CommonLogic.BusinessObjects.SearchStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks));
+                    List<Condition> currentCond = Condition.Summation(pre, SpecCond);
+                    queue.Add(new SearchStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks));
                     SpecCond.Clear();
                     // SpecFlag stays false for the rest of this search. After this, an empty
                     // queue no longer starts another phase.
                     SpecFlag = false;
                 }
             }
-            foreach (Valvito.CommonLogic.BusinessObjects.SearchStruct elem in queue)
+            foreach (SearchStruct elem in queue)
             {
                 // Entries over avaiableBudget are skipped with a message box for each one. The
                 // search carries on with the other entries.
@@ -577,11 +577,11 @@ namespace Valvito.User.Keepers
                     {
                         forIndex = false;
                         flagAdd = false;
-                        List<Valvito.CommonLogic.Condition> currentCond = new List<Valvito.CommonLogic.Condition>();
+                        List<Condition> currentCond = new List<Condition>();
                         currentCond.AddRange(elem.Conditions);
-                        List<Valvito.CommonLogic.BusinessObjects.Task> taskPlan = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                        List<Task> taskPlan = new List<Task>();
                         taskPlan.AddRange(elem.Tasks);
-                        List<Valvito.CommonLogic.BusinessObjects.SearchStruct> path = new List<Valvito.CommonLogic.BusinessObjects.SearchStruct>();
+                        List<SearchStruct> path = new List<SearchStruct>();
                         path.AddRange(queue);
                         // The child call gets the queue without this entry, so it is not expanded
                         // again at the next level.
@@ -591,7 +591,7 @@ namespace Valvito.User.Keepers
                     else
                     {
                         QWasZero = false;
-                        Valvito.CommonLogic.BusinessObjects.Plan temp = new Valvito.CommonLogic.BusinessObjects.Plan(elem.Tasks);
+                        Plan temp = new Plan(elem.Tasks);
                         if (!IsContains(results, temp))
                         {
                             if (measureValue)
@@ -632,9 +632,9 @@ namespace Valvito.User.Keepers
                             QWasZero = false;
                             return results;
                         }
-                        List<Valvito.CommonLogic.BusinessObjects.Task> addTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                        List<Task> addTasks = new List<Task>();
                         addTasks.AddRange(Globaltasks);
-                        foreach (Valvito.CommonLogic.BusinessObjects.Task task in taskToAdd)
+                        foreach (Task task in taskToAdd)
                         {
                             if (addTasks.Contains(task))
                             {
@@ -651,15 +651,15 @@ namespace Valvito.User.Keepers
 
         #region Обратный поиск
         bool IsUsedSmallPost = false;
-        private List<Valvito.CommonLogic.BusinessObjects.Task> zeroPreCondTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+        private List<Task> zeroPreCondTasks = new List<Task>();
         
         /// <summary>
         /// True only when the task produces every condition in postConditions. An empty list gives
         /// true.
         /// </summary>
-        private bool TaskCanCover(List<Valvito.CommonLogic.Condition> postConditions, Valvito.CommonLogic.BusinessObjects.Task task)
+        private bool TaskCanCover(List<Condition> postConditions, Task task)
         {
-            foreach (Valvito.CommonLogic.Condition cond in postConditions)
+            foreach (Condition cond in postConditions)
             {
                 if (!task.PostConditions.Contains(cond))
                 {
@@ -672,9 +672,9 @@ namespace Valvito.User.Keepers
         /// <summary>
         /// True when the task produces at least one of the conditions. An empty list gives false.
         /// </summary>
-        private bool TaskCanBeStartedPost(List<Valvito.CommonLogic.Condition> postConditions, Valvito.CommonLogic.BusinessObjects.Task task)
+        private bool TaskCanBeStartedPost(List<Condition> postConditions, Task task)
         {
-            foreach (Valvito.CommonLogic.Condition cond in postConditions)
+            foreach (Condition cond in postConditions)
             {
                 if (task.PostConditions.Contains(cond))
                 {
@@ -689,10 +689,10 @@ namespace Valvito.User.Keepers
         /// Removes duplicates and keeps first-occurrence order, using Condition equality as
         /// List.Contains applies it.
         /// </summary>
-        private List<Valvito.CommonLogic.Condition> Correction(List<Valvito.CommonLogic.Condition> conds)
+        private List<Condition> Correction(List<Condition> conds)
         {
-            List<Valvito.CommonLogic.Condition> result = new List<Valvito.CommonLogic.Condition>();
-            foreach (Valvito.CommonLogic.Condition cond in conds)
+            List<Condition> result = new List<Condition>();
+            foreach (Condition cond in conds)
             {
                 if (!result.Contains(cond))
                 {
@@ -706,12 +706,12 @@ namespace Valvito.User.Keepers
         /// Returns the condition with the highest ID, the first one among equals, or null for an
         /// empty list.
         /// </summary>
-        private Valvito.CommonLogic.Condition Max(List<Valvito.CommonLogic.Condition> conds)
+        private Condition Max(List<Condition> conds)
         {
             if (conds.Count > 0)
             {
-                Valvito.CommonLogic.Condition maxV = conds[0];
-                foreach (Valvito.CommonLogic.Condition cond in conds)
+                Condition maxV = conds[0];
+                foreach (Condition cond in conds)
                 {
                     if (cond.ID > maxV.ID)
                     {
@@ -729,12 +729,12 @@ namespace Valvito.User.Keepers
         /// conditions (smallPost). Its preconditions become the new frontier. A plan is recorded
         /// once the frontier is judged, by Contains, to be covered by the initial state.
         /// </summary>
-        private List<Valvito.CommonLogic.BusinessObjects.Plan> BackwardSearch(List<Valvito.CommonLogic.Condition> post, List<Valvito.CommonLogic.BusinessObjects.Task> availableTasks, List<Valvito.CommonLogic.BusinessObjects.BSStruct> queueBS, List<Valvito.CommonLogic.BusinessObjects.Plan> results, List<Valvito.CommonLogic.BusinessObjects.Task> taskToAdd, List<Valvito.CommonLogic.Condition> smallPost)
+        private List<Plan> BackwardSearch(List<Condition> post, List<Task> availableTasks, List<BSStruct> queueBS, List<Plan> results, List<Task> taskToAdd, List<Condition> smallPost)
         {
-            List<Valvito.CommonLogic.BusinessObjects.Task> tasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+            List<Task> tasks = new List<Task>();
             tasks.AddRange(availableTasks);
             IsUsedSmallPost = false;
-            foreach (Valvito.CommonLogic.BusinessObjects.Task task in availableTasks)
+            foreach (Task task in availableTasks)
             {
                 // An empty frontier ends this call at the first task, returning the results so
                 // far.
@@ -743,12 +743,12 @@ namespace Valvito.User.Keepers
                     if (TaskCanCover(smallPost, task))
                     {
                         IsUsedSmallPost = true;
-                        List<Valvito.CommonLogic.Condition> currentCond = Valvito.CommonLogic.Condition.Summation(post, task.PreConditions);
-                        List<Valvito.CommonLogic.Condition> addedCond = new List<Valvito.CommonLogic.Condition>();
+                        List<Condition> currentCond = Condition.Summation(post, task.PreConditions);
+                        List<Condition> addedCond = new List<Condition>();
                         addedCond.AddRange(task.PreConditions);
                         tasks.Remove(task);
                         taskToAdd.Add(task);
-                        queueBS.Add(new Valvito.CommonLogic.BusinessObjects.BSStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks, addedCond));
+                        queueBS.Add(new BSStruct(taskToAdd, currentCond, CountCost(taskToAdd), tasks, addedCond));
                         taskToAdd.Remove(task);
                     }
                 }
@@ -763,8 +763,8 @@ namespace Valvito.User.Keepers
             {
                 if (availableTasks.Count != 0)
                 {
-                    List<Valvito.CommonLogic.Condition> currentCond = new List<Valvito.CommonLogic.Condition>();
-                    foreach (Valvito.CommonLogic.BusinessObjects.Task task in availableTasks)
+                    List<Condition> currentCond = new List<Condition>();
+                    foreach (Task task in availableTasks)
                     {
                         if (TaskCanBeStartedPost(post, task))
                         {
@@ -773,15 +773,15 @@ namespace Valvito.User.Keepers
                             taskToAdd.Add(task);
                         }
                     }
-                    List<Valvito.CommonLogic.Condition> queueCond1 = Valvito.CommonLogic.Condition.Summation(post, currentCond);
-                    List<Valvito.CommonLogic.Condition> queueCond2 = Correction(currentCond);
+                    List<Condition> queueCond1 = Condition.Summation(post, currentCond);
+                    List<Condition> queueCond2 = Correction(currentCond);
                     // When more than one precondition is collected, the next frontier is narrowed
                     // to the distinct one with the highest ID.
                     if (currentCond.Count > 1)
                     {
-                        List<Valvito.CommonLogic.Condition> queueCond3 = new List<Valvito.CommonLogic.Condition>();
+                        List<Condition> queueCond3 = new List<Condition>();
                         queueCond3.Add(Max(queueCond2));
-                        queueBS.Add(new Valvito.CommonLogic.BusinessObjects.BSStruct(taskToAdd, queueCond1, CountCost(taskToAdd), tasks, queueCond3));
+                        queueBS.Add(new BSStruct(taskToAdd, queueCond1, CountCost(taskToAdd), tasks, queueCond3));
                     }
                     else
                     {
@@ -791,32 +791,32 @@ namespace Valvito.User.Keepers
                         {
                             return results;
                         }
-                        queueBS.Add(new Valvito.CommonLogic.BusinessObjects.BSStruct(taskToAdd, queueCond1, CountCost(taskToAdd), tasks, currentCond));
+                        queueBS.Add(new BSStruct(taskToAdd, queueCond1, CountCost(taskToAdd), tasks, currentCond));
                     }
 
                 }
             }
-            foreach (Valvito.CommonLogic.BusinessObjects.BSStruct elem in queueBS)
+            foreach (BSStruct elem in queueBS)
             {
                 if (elem.MoneyRequired <= avaiableBudget)
                 {
                     if (!Contains(elem.SmallCond, initialState))
                     {
-                        List<Valvito.CommonLogic.Condition> currentCond = new List<Valvito.CommonLogic.Condition>();
+                        List<Condition> currentCond = new List<Condition>();
                         currentCond.AddRange(elem.Conditions);
-                        List<Valvito.CommonLogic.BusinessObjects.Task> currentTasks = new List<Valvito.CommonLogic.BusinessObjects.Task>();
+                        List<Task> currentTasks = new List<Task>();
                         currentTasks.AddRange(elem.Tasks);
-                        List<Valvito.CommonLogic.BusinessObjects.BSStruct> currentPath = new List<Valvito.CommonLogic.BusinessObjects.BSStruct>();
+                        List<BSStruct> currentPath = new List<BSStruct>();
                         currentPath.AddRange(queueBS);
                         currentPath.Remove(elem);
                         BackwardSearch(currentCond, tasks, currentPath, results, currentTasks, elem.SmallCond);
                     }
                     else
                     {
-                        Valvito.CommonLogic.BusinessObjects.Plan temp =new Valvito.CommonLogic.BusinessObjects.Plan(elem.Tasks);
+                        Plan temp =new Plan(elem.Tasks);
                         if (zeroPreCondTasks.Count != 0)
                         {
-                            foreach (Valvito.CommonLogic.BusinessObjects.Task t in zeroPreCondTasks)
+                            foreach (Task t in zeroPreCondTasks)
                             {
                                 // Zero-precondition tasks that stood in for the initial state are
                                 // appended at the end of the plan.
