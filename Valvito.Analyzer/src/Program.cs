@@ -36,7 +36,7 @@ namespace Valvito.Analyzer
         {
             string myPath = System.Environment.CurrentDirectory;
             string[] pathParts = myPath.Split(Path.DirectorySeparatorChar);
-            string baseRoad = "\\Knowledge\\SimpleBase_simp.xml";
+            string basePath = "\\Knowledge\\SimpleBase_simp.xml";
             // The knowledge base is looked up three directory levels above the working directory;
             // a path with three or fewer parts gives a zero or negative length here.
             int length = pathParts.Length - 3;
@@ -46,11 +46,11 @@ namespace Valvito.Analyzer
                 newArr[i] = pathParts[i];
             }
             string answerPath = String.Join("\\", newArr);
-            string standartPath = answerPath + baseRoad;
+            string standardPath = answerPath + basePath;
 
 
 
-            currentBase = LoadBase(standartPath);
+            currentBase = LoadBase(standardPath);
 
             foreach (Condition condition in currentBase.ConditionList)
             {
@@ -265,34 +265,34 @@ namespace Valvito.Analyzer
 
         static void Main(string[] args)
         {
-            Program obj = new Program();
+            Program program = new Program();
 
             Console.WriteLine("DepthFirtsSearch Data, Processing...\n");
             // The strategy is chosen through a static field, so flagALG must be set before each
             // TimeCalculation call and firstResult read right after it, before the next run
             // replaces it.
             BasicK.flagALG = "DepthFirstSearch";
-            double[,] time1 = obj.TimeCalculation();
-            obj.DFSFirst = BasicK.firstResult;
+            double[,] time1 = program.TimeCalculation();
+            program.DFSFirst = BasicK.firstResult;
 
             Console.WriteLine("BreadthFirstSearch Data, Processing...\n");
             BasicK.flagALG = "BreadthFirstSearch";
-            double[,] time2 = obj.TimeCalculation();
-            obj.BFSFirst = BasicK.firstResult;
+            double[,] time2 = program.TimeCalculation();
+            program.BFSFirst = BasicK.firstResult;
 
             Console.WriteLine("BackwardSearch Data, Processing...\n");
             BasicK.flagALG = "BackwardSearch";
-            double[,] time3 = obj.TimeCalculation();
-            obj.BSFirst = BasicK.firstResult;
+            double[,] time3 = program.TimeCalculation();
+            program.BSFirst = BasicK.firstResult;
 
             Console.WriteLine("HeuristicSearch Data, Processing...\n");
             // Heuristic and shortest-path runs store no first-result value, so their rows on the
             // summary sheet leave that column empty.
-            double[,] time4 = obj.TimeCalculationHeur(true);
+            double[,] time4 = program.TimeCalculationHeur(true);
 
-            double[,] time5 = obj.TimeCalculationHeur(false);
+            double[,] time5 = program.TimeCalculationHeur(false);
 
-            obj.ExpToXL(time1, time2, time3, time4, time5);
+            program.ExpToXL(time1, time2, time3, time4, time5);
 
         }
     }

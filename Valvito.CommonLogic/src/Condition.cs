@@ -57,8 +57,8 @@ namespace Valvito.CommonLogic
 		{
 			if (obj is Condition)
 			{
-				Condition tab = obj as Condition;
-				return tab.ID == this.ID;
+				Condition condition = obj as Condition;
+				return condition.ID == this.ID;
 			}
 			else
 				return false;

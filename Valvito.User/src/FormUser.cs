@@ -41,11 +41,11 @@ namespace Valvito.User
             {
                 FileNameItems[i] = pathItems[i];
             }
-            string DirBasePathPath = string.Join("\\", FileNameItems);
-            string _p = DirBasePathPath + @basePath;
+            string baseDirectory = string.Join("\\", FileNameItems);
+            string fullBasePath = baseDirectory + basePath;
             // LoadBase throws when the file is absent, so the form cannot be built without a base
             // at that path.
-            currentBase = LoadBase(_p);
+            currentBase = LoadBase(fullBasePath);
             Condition[] conditions = currentBase.ConditionList;
             foreach (Condition currentCondition in conditions)
             {
@@ -176,9 +176,9 @@ namespace Valvito.User
                         }
                     }
                 }
-                catch (Exception NQ)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(NQ.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

@@ -8,15 +8,15 @@ namespace Valvito.User
     static class Log
     {
         /// <summary>
-        /// CreateLog must run before any WriteToLog, otherwise newrtc is null and the first append
+        /// CreateLog must run before any WriteToLog, otherwise logBox is null and the first append
         /// throws.
         /// </summary>
-        static RichTextBox newrtc;
+        static RichTextBox logBox;
         static public List<Condition> currentState;
 
         public static void CreateLog(RichTextBox rtc)
         {
-            newrtc = rtc;
+            logBox = rtc;
         }
 
         public static void Write(string message)
@@ -25,10 +25,10 @@ namespace Valvito.User
 
         public static void WriteToLog(Plan plan, int taskCounter)
         {
-            newrtc.Text += "Текущее состояние\n";
+            logBox.Text += "Текущее состояние\n";
             foreach(Condition condition in currentState)
             {
-                newrtc.Text += condition.ToString() + "\n";
+                logBox.Text += condition.ToString() + "\n";
             }
             // Must run after the "current state" block and before the "new state" block, so the
             // log shows the conditions before and after this task; this call also advances
@@ -36,12 +36,12 @@ namespace Valvito.User
             currentState = Condition.Summation(currentState, plan.Tasks[taskCounter].PostConditions);
 
 
-            newrtc.Text += "После выполнения задачи " + plan.Tasks[taskCounter].Title.ToString() + "\nНовое состояние\n";
+            logBox.Text += "После выполнения задачи " + plan.Tasks[taskCounter].Title.ToString() + "\nНовое состояние\n";
             foreach (Condition condition in currentState)
             {
-                newrtc.Text += condition.ToString() + "\n";
+                logBox.Text += condition.ToString() + "\n";
             }
-            newrtc.Text += "\n";
+            logBox.Text += "\n";
         }
 
         public static void WriteToLog(List<Condition> conditions, int flag)
@@ -49,12 +49,12 @@ namespace Valvito.User
             // Only a flag of exactly 1 writes the initial-conditions heading; any other value
             // writes the final-conditions heading.
             if (flag == 1)
-                newrtc.Text += "Начальные условия:\n";
+                logBox.Text += "Начальные условия:\n";
             else
-                newrtc.Text += "Конечные условия:\n";
+                logBox.Text += "Конечные условия:\n";
             foreach (var condition in conditions)
             {
-                newrtc.Text += condition.ToString() + "\n";
+                logBox.Text += condition.ToString() + "\n";
             }
         }
 
@@ -63,10 +63,10 @@ namespace Valvito.User
             for (int i = 0; i < plan.Tasks.Count; i++)
             {
                 // Every ID, including the last, gets "->", so three tasks print "1->2->3->".
-                newrtc.Text += plan.Tasks[i].ID.ToString() + "->";
+                logBox.Text += plan.Tasks[i].ID.ToString() + "->";
             }
 
-            newrtc.Text += "\n";
+            logBox.Text += "\n";
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Valvito.User.Keepers
         protected List<Condition> goalState;
         protected List<Condition> initialState;
         protected Base curBase = null;
-        protected double avaiableBudget = 0.0;
+        protected double availableBudget = 0.0;
         protected double availableTime = 0.0;
 
         protected AbstractKeeper(Base currentBase)

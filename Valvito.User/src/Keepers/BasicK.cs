@@ -15,7 +15,7 @@ namespace Valvito.User.Keepers
         
         public BasicK(Base currentBase):base(currentBase)
         {
-            avaiableBudget = 9999999;
+            availableBudget = 9999999;
         }
 
         /// <summary>
@@ -155,12 +155,12 @@ namespace Valvito.User.Keepers
                     // The loop keeps the condition with the smallest ID, and the last one wins
                     // among equal IDs. Any task needing a condition with an ID below it is dropped
                     // from the search.
-                    Condition max = initConditions[0];
+                    Condition minCond = initConditions[0];
                     foreach (Condition cond in initConditions)
                     {
-                        if (cond.ID <= max.ID)
+                        if (cond.ID <= minCond.ID)
                         {
-                            max = cond;
+                            minCond = cond;
                         }
                     }
                     // Enumerates tasksCopy so that tasks can be removed while iterating. Removing
@@ -175,7 +175,7 @@ namespace Valvito.User.Keepers
                         {
                             foreach (Condition cond in t.PreConditions)
                             {
-                                if (cond.ID < max.ID)
+                                if (cond.ID < minCond.ID)
                                 {
                                     tasks.Remove(t);
                                     break;
@@ -569,9 +569,9 @@ namespace Valvito.User.Keepers
             }
             foreach (SearchStruct elem in queue)
             {
-                // Entries over avaiableBudget are skipped with a message box for each one. The
+                // Entries over availableBudget are skipped with a message box for each one. The
                 // search carries on with the other entries.
-                if (elem.MoneyRequired <= avaiableBudget)
+                if (elem.MoneyRequired <= availableBudget)
                 {
                     if (!Contains(goalState, elem.Conditions))
                     {
@@ -798,7 +798,7 @@ namespace Valvito.User.Keepers
             }
             foreach (BSStruct elem in queueBS)
             {
-                if (elem.MoneyRequired <= avaiableBudget)
+                if (elem.MoneyRequired <= availableBudget)
                 {
                     if (!Contains(elem.SmallCond, initialState))
                     {

@@ -16,7 +16,7 @@ namespace Valvito.User.Keepers
         public HeurKeeper(Base currentBase) : base(currentBase)
         {
             // Large budget so the budget does not restrict this search.
-            avaiableBudget = 9.999999E+06;
+            availableBudget = 9.999999E+06;
         }
 
         public override List<Plan> Search(List<Task> tasks, List<Condition> initConditions, List<Condition> goalConditions)
@@ -49,8 +49,8 @@ namespace Valvito.User.Keepers
         {
             while (availableTasks.Count > 0)
             {
-                Task buf = GetTheBestTask(availableTasks);
-                if (buf == null)
+                Task bestTask = GetTheBestTask(availableTasks);
+                if (bestTask == null)
                 {
                     return null;
                 }
@@ -59,7 +59,7 @@ namespace Valvito.User.Keepers
                 List<Condition> bufGoalConditions = new List<Condition>();
                 List<Condition> curGoals = new List<Condition>();
                 curGoals.AddRange(goals);
-                foreach (Condition cond in buf.PreConditions)
+                foreach (Condition cond in bestTask.PreConditions)
                 {
                     // Only preconditions neither initially held nor already goals become new
                     // subgoals.
@@ -71,37 +71,37 @@ namespace Valvito.User.Keepers
                 }
 
                 List<Condition> removed = new List<Condition>();
-                foreach (Condition cond in buf.PostConditions)
+                foreach (Condition cond in bestTask.PostConditions)
                 {
                     curGoals.Remove(cond);
                     cond.Done(availableTasks);
                 }
 
-                if (result.Tasks.Contains(buf))
+                if (result.Tasks.Contains(bestTask))
                 {
-                    result.Tasks.Remove(buf);
+                    result.Tasks.Remove(bestTask);
                 }
                 // The chosen task goes first, since the search works back from the goals; an
                 // earlier copy is moved rather than duplicated.
-                result.Tasks.Insert(0, buf);
+                result.Tasks.Insert(0, bestTask);
 
                 if (curGoals.Count == 0)
                 {
                     return result;
                 }
-                List<Task> bufTasks = new List<Task>();
+                List<Task> nextTasks = new List<Task>();
                 // Recursion goes on from this level's candidates minus the chosen task, so a task
                 // chosen above does not come back.
-                bufTasks.AddRange(availableTasks);
+                nextTasks.AddRange(availableTasks);
 
-                bufTasks.Remove(buf);
-                    Plan temp = HeurSearch(initials, curGoals, bufTasks, result);
+                nextTasks.Remove(bestTask);
+                    Plan temp = HeurSearch(initials, curGoals, nextTasks, result);
                     // On a dead end the task is dropped from the plan and this level's candidates,
                     // and the loop tries the next best.
                     if (temp == null)
                     {
-                        result.Tasks.Remove(buf);
-                        availableTasks.Remove(buf);
+                        result.Tasks.Remove(bestTask);
+                        availableTasks.Remove(bestTask);
                     }
                     else
                     {

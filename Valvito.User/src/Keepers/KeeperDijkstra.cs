@@ -74,14 +74,14 @@ namespace Valvito.User.Keepers
                {    
                    if (!completedTasks.Contains(task))
                    {
-                           List<Condition> buf1= new List<Condition>();               
-                           buf1.AddRange(currentState.Conditions);
-                           // Removes the conditions this task produces from the copy in buf1, so
-                           // later tasks in the loop still see the whole current state.
+                           List<Condition> remainingConditions= new List<Condition>();               
+                           remainingConditions.AddRange(currentState.Conditions);
+                           // Removes the conditions this task produces from this copy, so later
+                           // tasks in the loop still see the whole current state.
                            foreach (Condition conditiontoRemove in task.PostConditions)                       
                            {  
-                               if (buf1.Contains(conditiontoRemove))                            
-                                   buf1.Remove(conditiontoRemove);                          
+                               if (remainingConditions.Contains(conditiontoRemove))                            
+                                   remainingConditions.Remove(conditiontoRemove);                          
                            }
 
 
@@ -89,7 +89,7 @@ namespace Valvito.User.Keepers
                            {
                                // New state needs the remaining conditions plus this task's
                                // preconditions; its weight grows by the task's coefficient at 1.5.
-                               State temp = new State(Condition.Summation(buf1, task.PreConditions), currentState.Weight + task.Coeff(1.5), currentState, Task.Summation(currentState.Tasks, task));
+                               State temp = new State(Condition.Summation(remainingConditions, task.PreConditions), currentState.Weight + task.Coeff(1.5), currentState, Task.Summation(currentState.Tasks, task));
                                // Shared across the whole recursion, so each task is used at most
                                // once per Search call.
                                completedTasks.Add(task);
@@ -109,9 +109,9 @@ namespace Valvito.User.Keepers
                                    q.Enqueue(temp);
                                    return;
                                }
-                               List<Task> buf = new List<Task>();
-                               buf.AddRange(tasks);
-                               DijkstraSearch(firstVisitedState.Conditions, buf, temp, goals, completedTasks);
+                               List<Task> tasksCopy = new List<Task>();
+                               tasksCopy.AddRange(tasks);
+                               DijkstraSearch(firstVisitedState.Conditions, tasksCopy, temp, goals, completedTasks);
                            }
                    }
                }

@@ -126,7 +126,7 @@ namespace Valvito.CommonLogic.Business_Objects.Graph
         /// <summary>
         /// True when some taken task's preconditions include all of otherTask's preconditions.
         /// </summary>
-        public bool ContatinsPreCondition(Task otherTask)
+        public bool ContainsPreCondition(Task otherTask)
         {
             if (otherTask == null)
             {
