@@ -75,9 +75,7 @@ namespace Valvito.Analyzer
             if (basePath == string.Empty || !File.Exists(basePath))
                 throw new NullReferenceException("Файл XML-базы не найден. Путь: " + basePath);
             
-            Base readyBase = DataMapper.LoadBaseFromXml(basePath);
-
-            return readyBase;
+            return DataMapper.LoadBaseFromXml(basePath);
         }
       
         public void ExpToXL(double[,] arr1, double[,] arr2, double[,] arr3, double[,] arr4, double[,] arr5)
@@ -186,7 +184,6 @@ namespace Valvito.Analyzer
             // One row for each pass of the outer loop, which runs once, so the sheet formulas
             // count only measured values.
             double[,] allTime = new double[1, 1];
-            double[,] allFirst = new double[50, 1];
             // The static flag is set before searching so that BasicK records its measured value,
             // read back through BasicK.firstResult after the run.
             BasicK.measureValue = true;
@@ -237,7 +234,6 @@ namespace Valvito.Analyzer
             long t, Frequency;
             // One row for each pass of the outer loop, which runs once.
             double[,] allTime = new double[1, 1];
-            double[,] allFirst = new double[1000000, 1];
             BasicK.measureValue = true;
             // Both counter reads go through QueryPerformanceCounter, and neither value is used;
             // the reported time still comes from DateTime.

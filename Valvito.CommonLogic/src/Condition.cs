@@ -182,7 +182,7 @@ namespace Valvito.CommonLogic
 
 		public override int GetHashCode ()
 		{
-			return (int)this.ID;
+			return this.ID;
 		}
 
 

@@ -69,8 +69,7 @@ namespace Valvito.User
             // The open-file handler catches it and shows that message.
             if (basePath == string.Empty || !File.Exists(basePath))
                 throw new NullReferenceException("Файл XML-базы не найден. Путь: " + basePath);
-            Base loadedStuffBase = DataMapper.LoadBaseFromXml(basePath);
-            return loadedStuffBase;
+            return DataMapper.LoadBaseFromXml(basePath);
         }
 
         /// <summary>

@@ -85,8 +85,7 @@ namespace Valvito.CommonLogic.BusinessObjects
                     // Task IDs 3 and 7 give "--3--7"; an empty plan gives an empty string.
                     str = str + "--" + task.ID;
                 }
-                string taskSeqStr = string.Format("{0}", str);
-                return taskSeqStr;
+                return str;
             }
         }
     }

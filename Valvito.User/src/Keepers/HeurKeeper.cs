@@ -16,7 +16,7 @@ namespace Valvito.User.Keepers
         public HeurKeeper(Base currentBase) : base(currentBase)
         {
             // Large budget so the budget does not restrict this search.
-            availableBudget = 9.999999E+06;
+            availableBudget = 9999999;
         }
 
         public override List<Plan> Search(List<Task> tasks, List<Condition> initConditions, List<Condition> goalConditions)
@@ -56,7 +56,6 @@ namespace Valvito.User.Keepers
                 }
 
                 //все послеусловия выбраной задачи удаляются из целей
-                List<Condition> bufGoalConditions = new List<Condition>();
                 List<Condition> curGoals = new List<Condition>();
                 curGoals.AddRange(goals);
                 foreach (Condition cond in bestTask.PreConditions)
@@ -70,7 +69,6 @@ namespace Valvito.User.Keepers
                     }
                 }
 
-                List<Condition> removed = new List<Condition>();
                 foreach (Condition cond in bestTask.PostConditions)
                 {
                     curGoals.Remove(cond);

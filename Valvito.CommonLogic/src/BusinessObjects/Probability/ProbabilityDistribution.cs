@@ -23,7 +23,7 @@ namespace Valvito.CommonLogic.BusinessObjects.Probability
 
         public ProbabilityDistribution()
         {
-            LogicalLog.Write("Десериализация объекта класса" + this.GetType().Name);
+            LogicalLog.Write(LogicalLog.deserialization_message + this.GetType().Name);
         }
 
         public ProbabilityDistribution(Pair[] pairs)

@@ -88,8 +88,7 @@ namespace Valvito.CommonLogic.Business_Objects.Graph
         {
             if (heap.Count > 0)
             {
-                State curr = (State)(heap[0] as State);
-                return curr;
+                return heap[0] as State;
             }
             else
                 return null;
