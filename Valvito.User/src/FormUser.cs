@@ -46,6 +46,17 @@ namespace Valvito.User
             // LoadBase throws when the file is absent, so the form cannot be built without a base
             // at that path.
             currentBase = LoadBase(fullBasePath);
+            ListBaseItems();
+            // The log is bound to the project log box after the lists are filled, and before any
+            // search can write to it.
+            Log.CreateLog(rTextBoxProjLog);
+        }
+
+        /// <summary>
+        /// Lists the conditions and competences of currentBase, at start and after Открыть.
+        /// </summary>
+        private void ListBaseItems()
+        {
             Condition[] conditions = currentBase.ConditionList;
             foreach (Condition currentCondition in conditions)
             {
@@ -58,9 +69,6 @@ namespace Valvito.User
             {
                 checkedListBoxCompConstraints.Items.Add(currentCompetence);
             }
-            // The log is bound to the project log box after the lists are filled, and before any
-            // search can write to it.
-            Log.CreateLog(rTextBoxProjLog);
         }
 
         private Base LoadBase(string basePath)
@@ -163,16 +171,7 @@ namespace Valvito.User
                         // message box.
                         ClearCurrentLists();
                         UnLockConditionLists();
-                        Condition[] conditions = currentBase.ConditionList;
-                        foreach (Condition currentCondition in conditions)
-                        {
-                            listBoxPred.Items.Add(currentCondition);
-                            listBoxPost.Items.Add(currentCondition);
-                        }
-                        foreach (Competence currentCompetence in currentBase.AvailableCompetences)
-                        {
-                            checkedListBoxCompConstraints.Items.Add(currentCompetence);
-                        }
+                        ListBaseItems();
                     }
                 }
                 catch (Exception ex)
