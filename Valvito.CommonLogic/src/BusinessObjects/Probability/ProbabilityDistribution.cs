@@ -37,21 +37,13 @@ namespace Valvito.CommonLogic.BusinessObjects.Probability
         }
 
         /// <summary>
-        /// The sum and count are built from the pairs when the distribution is made, and rebuilt on
-        /// a read only while the count is still zero; AddResult keeps them current.
+        /// The sum and count are built from the pairs when the distribution is made; AddResult
+        /// keeps them current.
         /// </summary>
         public double Expectancy
         {
             get
             {
-                if (experimentsCount == 0)
-                {
-                    foreach (Pair pair in pairs)
-                    {
-                        valueSumm += pair.Count*pair.Value;
-                        experimentsCount += pair.Count;
-                    }
-                }
                 // With no pairs this divides zero by zero. Example: pairs (2, count 3) and (5,
                 // count 1) give 11/4 = 2.75.
                 double result = valueSumm/experimentsCount;
